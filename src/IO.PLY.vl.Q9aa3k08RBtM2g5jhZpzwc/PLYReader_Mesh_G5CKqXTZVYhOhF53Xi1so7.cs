@@ -3,16 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 using System.Runtime.CompilerServices;
-using VL.Lang;
 using VL.Core;
-using VL.Core.Import;
 using VL.Lib.Reactive;
-using VL.Lib.Video;
-using VL.Lib.VMath;
-using VL.Model;
-using VL.Lib.Basics.Resources;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 using Vert = Stride.Graphics.VertexPositionNormalTexture;
 
 #pragma warning disable CS0169

@@ -1,17 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using VL.Lang;
 using VL.Core;
-using VL.Core.Import;
 using VL.Lib.Reactive;
-using VL.Lib.Video;
-using VL.Lib.VMath;
-using VL.Model;
-using VL.Lib.Basics.Resources;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
-using VL.Core.CompilerServices.CollectionBuilders;
 
 #pragma warning disable CS0169
 #pragma warning disable CS0108

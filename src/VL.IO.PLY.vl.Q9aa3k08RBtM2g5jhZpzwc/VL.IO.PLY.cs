@@ -3,22 +3,13 @@
 using System;
 using System.Collections.Generic;
 using System.Reactive.Linq;
-using VL.Lib.Animations;
-using VL.Lib.Basics.Imaging;
-using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
-using VL.Lib.Digital;
 using VL.Lib.IO;
-using VL.Lib.IO.Notifications;
 using VL.Lib.Mathematics;
 using VL.Lib.Reactive;
-using VL.Lib.Serialization;
 using VL.Lib.Text;
-using VL.Lib.Text.Builders;
-using VL.Lib.Threading;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Utils;
 using Stride.Core.Mathematics;
 
 namespace _VL_IO_PLY_

@@ -6,9 +6,6 @@ namespace _VL_IO_PLY_
     using global::System.Runtime.CompilerServices;
     using VL.Core;
     using VL.Core.CompilerServices;
-    using VL.Core.Reactive;
-    using VL.Lib.Animation;
-    using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
     using VL.Lib.IO;
 
@@ -247,83 +244,5 @@ namespace _VL_IO_PLY_
             Bounding_Box_Out = boundingBox_Out;
         }
         #endregion
-    }
-
-    namespace IO.PLY
-    {
-        public abstract class PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZxProgram : VL.Core.VLObjectProgram<PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx>
-        {
-            public abstract PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __Create__(PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __self, VL.Core.NodeContext Node_Context);
-            public abstract PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx Update(PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValue("False")] bool Reverse_Face_Winding_In, bool Read_In, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Vertices_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out);
-            public abstract PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __CreateDefault__(PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __self);
-            public abstract void Dispose(PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __self);
-            public abstract IVLObject __With__(PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __self, IReadOnlyDictionary<string, object> values);
-        }
-
-        [VL.Core.ElementAttribute(TracingId = 424497u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "RcyeQFLZRPdPU3RdUWKQZx", Name = "PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx")]
-        [Serializable]
-        public class PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx : VL.Core.SwappableVLObject<PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx>, IDisposable
-        {
-            public override VL.Core.VLObjectProgram __Program__ => __Program;
-
-            [CreateNew]
-            public static PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx Create(VL.Core.NodeContext Node_Context)
-            {
-                var n = new PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx(Node_Context, VL.Core.VLObject.NewIdentity());
-                return n.__Create__(Node_Context);
-            }
-
-            public PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __Create__(VL.Core.NodeContext Node_Context)
-            {
-                return __Program.__Create__(this, Node_Context);
-            }
-
-            public PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx Update(VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValue("False")] bool Reverse_Face_Winding_In, bool Read_In, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Vertices_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
-            {
-                return __Program.Update(this, File_Path_In, Reverse_Face_Winding_In, Read_In, out Vertices_Out, out BoundingBox_Out, out Faces_Out, out Comments_Out, out Object_Infos_Out, out On_Completed_Out);
-            }
-
-            [CreateDefault]
-            public static PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx CreateDefault()
-            {
-                var n = new PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
-                return n.__CreateDefault__();
-            }
-
-            public PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx __CreateDefault__()
-            {
-                return __Program.__CreateDefault__(this);
-            }
-
-            void IDisposable.Dispose()
-            {
-                using var d = base.__GetServiceRegistry__().MakeCurrentIfNone();
-                Dispose();
-            }
-
-            public void Dispose()
-            {
-                __Program.Dispose(this);
-            }
-
-            protected override IVLObject __With__(IReadOnlyDictionary<string, object> values)
-            {
-                return __Program.__With__(this, values);
-            }
-
-            public static PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZxProgram __Program = (PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZxProgram)VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx>.__TypeTracker, typeof(PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZxProgram_));
-
-            public PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx()
-            {
-            }
-
-            public PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx(VL.Core.NodeContext context, uint identity) : base(context, identity)
-            {
-            }
-
-            public PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx(PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx other, object __state) : base(other, __state)
-            {
-            }
-        }
     }
 }

@@ -6,6 +6,81 @@ using VL.Lib.Collections;
 
 namespace _VL_IO_PLY_.IO.PLY.Advanced
 {
+    public abstract class PLYReader_AfMEED9AI0nOCtA29al9SaProgram<T> : VL.Core.VLObjectProgram<PLYReader_AfMEED9AI0nOCtA29al9Sa<T>>
+    {
+        public abstract PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __Create__<AdM>(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, VL.Core.NodeContext Node_Context) where AdM : struct, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<Stride.Core.Mathematics.BoundingBox>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<int>>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<T>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>;
+        public abstract PLYReader_AfMEED9AI0nOCtA29al9Sa<T> Update<AdM>(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)]bool Reverse_Face_Winding_In, bool Read_In, out T Vertices_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out) where AdM : struct, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<Stride.Core.Mathematics.BoundingBox>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<int>>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<T>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>;
+        public abstract PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __CreateDefault__(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self);
+        public abstract void Dispose(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self);
+        public abstract VL.Core.IVLObject __With__(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, System.Collections.Generic.IReadOnlyDictionary<string, object> values);
+    }
+
+    [Serializable]
+    [VL.Core.ElementAttribute(DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "AfMEED9AI0nOCtA29al9Sa", Name = "PLYReader_AfMEED9AI0nOCtA29al9Sa")]
+    public class PLYReader_AfMEED9AI0nOCtA29al9Sa<T> : VL.Core.SwappableVLObject<PLYReader_AfMEED9AI0nOCtA29al9Sa<T>>, IDisposable
+    {
+        public override VL.Core.VLObjectProgram __Program__ => __Program;
+
+        [VL.Core.CompilerServices.CreateNew]
+        public static PLYReader_AfMEED9AI0nOCtA29al9Sa<T> Create<AdM>(VL.Core.NodeContext Node_Context) where AdM : struct, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<Stride.Core.Mathematics.BoundingBox>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<int>>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<T>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>
+        {
+            var n = new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(Node_Context, VL.Core.VLObject.NewIdentity());
+            return n.__Create__<AdM>(Node_Context);
+        }
+
+        public PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __Create__<AdM>(VL.Core.NodeContext Node_Context) where AdM : struct, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<Stride.Core.Mathematics.BoundingBox>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<int>>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<T>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>
+        {
+            return __Program.__Create__<AdM>(this, Node_Context);
+        }
+
+        public PLYReader_AfMEED9AI0nOCtA29al9Sa<T> Update<AdM>(VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)]bool Reverse_Face_Winding_In, bool Read_In, out T Vertices_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out) where AdM : struct, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<Stride.Core.Mathematics.BoundingBox>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<int>>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<T>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>
+        {
+            return __Program.Update<AdM>(this, File_Path_In, Reverse_Face_Winding_In, Read_In, out Vertices_Out, out BoundingBox_Out, out Faces_Out, out Comments_Out, out Object_Infos_Out, out On_Completed_Out);
+        }
+
+        [VL.Core.CompilerServices.CreateDefault]
+        public static PLYReader_AfMEED9AI0nOCtA29al9Sa<T> CreateDefault()
+        {
+            var n = new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
+            return n.__CreateDefault__();
+        }
+
+        public PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __CreateDefault__()
+        {
+            return __Program.__CreateDefault__(this);
+        }
+
+        void IDisposable.Dispose()
+        {
+            using var d = base.__GetServiceRegistry__().MakeCurrentIfNone();
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            __Program.Dispose(this);
+        }
+
+        protected override VL.Core.IVLObject __With__(IReadOnlyDictionary<string, object> values)
+        {
+            return __Program.__With__(this, values);
+        }
+
+        public static PLYReader_AfMEED9AI0nOCtA29al9SaProgram<T> __Program = (PLYReader_AfMEED9AI0nOCtA29al9SaProgram<T>)VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_AfMEED9AI0nOCtA29al9Sa<T>>.__TypeTracker, typeof(PLYReader_AfMEED9AI0nOCtA29al9SaProgram_<T>));
+
+        public PLYReader_AfMEED9AI0nOCtA29al9Sa()
+        {
+        }
+
+        public PLYReader_AfMEED9AI0nOCtA29al9Sa(VL.Core.NodeContext context, uint identity) : base(context, identity)
+        {
+        }
+
+        public PLYReader_AfMEED9AI0nOCtA29al9Sa(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> other, object __state) : base(other, __state)
+        {
+        }
+    }
+
     sealed class PLYReader_AfMEED9AI0nOCtA29al9SaProgram_<T> : PLYReader_AfMEED9AI0nOCtA29al9SaProgram<T>
     {
         public override PLYReader_AfMEED9AI0nOCtA29al9Sa<T> Update<AdM>(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)]bool Reverse_Face_Winding_In, bool Read_In, out T Vertices_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
