@@ -2,8 +2,7 @@
 // FileReader (Reactive), ForEach (Reactive) and HoldLatest, on System.Reactive's observables.
 using System;
 using System.IO;
-using System.Reactive.Subjects;
-using System.Threading.Tasks;
+using System.Reactive.Linq;
 using VL.Lib.Collections;
 
 namespace VL.Lib.IO
@@ -23,53 +22,48 @@ namespace VL.Lib.IO
 
 namespace _VL_CoreLib_IO_.IO
 {
-    // Reads the whole file off the frame when asked; a path to no file yields nothing.
-    public sealed class FileReader_Reactive_VixxmbVX6AtMbizi7gZULo : IDisposable
+    // Outputs, when asked to read, an observable that reads the whole file off the frame once subscribed to.
+    // A path to no file yields nothing.
+    public sealed class FileReader_Reactive_VixxmbVX6AtMbizi7gZULo
     {
-        readonly Subject<Spread<byte>> output = new Subject<Spread<byte>>();
-        Task<long> read;
+        IObservable<Spread<byte>> output = Observable.Never<Spread<byte>>();
+        long totalBytes;
 
         public static FileReader_Reactive_VixxmbVX6AtMbizi7gZULo Create(VL.Core.NodeContext Node_Context) => new FileReader_Reactive_VixxmbVX6AtMbizi7gZULo();
 
         public static FileReader_Reactive_VixxmbVX6AtMbizi7gZULo CreateDefault() => new FileReader_Reactive_VixxmbVX6AtMbizi7gZULo();
 
-        public FileReader_Reactive_VixxmbVX6AtMbizi7gZULo Update(VL.Lib.IO.Path File_Path_In, bool Read_In, out IObservable<Spread<byte>> Output_Out, out long Total_Bytes_Out, out bool In_Progress_Out, out bool Done_Out)
+        public FileReader_Reactive_VixxmbVX6AtMbizi7gZULo Update(VL.Lib.IO.Path File_Path_In, bool Read_In, out IObservable<Spread<byte>> Output_Out, out long Total_Bytes_Out, out bool Reading_Out, out bool Missing_Out)
         {
             var path = File_Path_In?.ToString();
-            if (Read_In && File.Exists(path))
-                read = Task.Run(() =>
-                {
-                    var bytes = File.ReadAllBytes(path);
-                    output.OnNext(new Spread<byte>(bytes));
-                    return bytes.LongLength;
-                });
+            Reading_Out = Read_In && File.Exists(path);
+            Missing_Out = Read_In && !Reading_Out;
+            if (Reading_Out)
+            {
+                totalBytes = new FileInfo(path).Length;
+                output = Observable.FromAsync(() => File.ReadAllBytesAsync(path)).Select(bytes => new Spread<byte>(bytes));
+            }
             Output_Out = output;
-            Done_Out = read is { IsCompletedSuccessfully: true };
-            Total_Bytes_Out = Done_Out ? read.Result : 0;
-            In_Progress_Out = read is { IsCompleted: false };
+            Total_Bytes_Out = totalBytes;
             return this;
         }
-
-        public void Dispose() => output.Dispose();
     }
 }
 
 namespace VL.Lib.Reactive
 {
     // ForEach (Reactive): runs the patch's update on each value of the input, on the thread it arrives on,
-    // with the state the previous value left; always with the update of the latest frame.
-    public sealed class ForEach<TState, TIn, TOut> : IDisposable
+    // with the state the previous value left and the update of the latest frame.
+    public sealed class ForEach<TState, TIn, TOut>
     {
-        readonly Subject<TOut> output = new Subject<TOut>();
         readonly object gate = new object();
         IObservable<TIn> input;
-        IDisposable subscription;
         Func<TState> create;
         Func<TState, TIn, Tuple<TState, TOut>> update;
         TState state;
         bool hasState;
 
-        public IObservable<TOut> Output => output;
+        public IObservable<TOut> Output { get; private set; } = Observable.Never<TOut>();
 
         internal void Update(IObservable<TIn> input, bool reset, Func<TState> create, Func<TState, TIn, Tuple<TState, TOut>> update)
         {
@@ -79,30 +73,23 @@ namespace VL.Lib.Reactive
                 this.update = update;
                 hasState &= !reset;
             }
-            if (input == this.input)
-                return;
-            subscription?.Dispose();
-            this.input = input;
-            subscription = input?.Subscribe(OnNext);
+            if (input != this.input)
+            {
+                this.input = input;
+                Output = input.Select(Process);
+            }
         }
 
-        void OnNext(TIn value)
+        TOut Process(TIn value)
         {
-            TOut result;
             lock (gate)
             {
                 if (!hasState)
                     state = create();
                 hasState = true;
-                (state, result) = update(state, value);
+                (state, var result) = update(state, value);
+                return result;
             }
-            output.OnNext(result);
-        }
-
-        public void Dispose()
-        {
-            subscription?.Dispose();
-            output.Dispose();
         }
     }
 
@@ -126,14 +113,16 @@ namespace VL.Lib.Reactive
                 return;
             subscription?.Dispose();
             this.input = input;
-            subscription = input?.Subscribe(v =>
+            subscription = input.Subscribe(OnNext, e => Console.Error.WriteLine(e));
+        }
+
+        void OnNext(T next)
+        {
+            lock (gate)
             {
-                lock (gate)
-                {
-                    value = v;
-                    received = true;
-                }
-            });
+                value = next;
+                received = true;
+            }
         }
 
         internal void GetData(out T data, out bool onData)

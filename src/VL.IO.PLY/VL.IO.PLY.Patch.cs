@@ -46,7 +46,10 @@ namespace _VL_IO_PLY_
         _System_Memory_.System.Advanced.Adaptive.IAdaptiveAsReadOnlyMemory<Spread<int>, int>,
         _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R>,
         _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R>,
-        _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R>
+        _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R>,
+        _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<_VL_IO_PLY_.IO.PLY.Internal.V3P_RGB_R>,
+        _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<_VL_IO_PLY_.IO.PLY.Internal.V3P_RGB_R>,
+        _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<_VL_IO_PLY_.IO.PLY.Internal.V3P_RGB_R>
     {
         #region Collections.Spread<Stride.Core.Mathematics.Vector3>
         public void CreateDefault(out Spread<Stride.Core.Mathematics.Vector3> Output_Out)
@@ -239,6 +242,31 @@ namespace _VL_IO_PLY_
         public void BinaryVertices(Spread<byte> Input_In, int Count_In, bool Input_Is_Big_Endian_In, Spread<string> Vertex_Element_Types_In, int Vertex_Byte_Count_In, out _VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R Output_Out, out Stride.Core.Mathematics.BoundingBox Bounding_Box_Out)
         {
             _VL_IO_PLY_.IO.PLY.Advanced._Operations_.BinaryVertices_V3P_V3N(Count_In, Input_In, Input_Is_Big_Endian_In, Vertex_Byte_Count_In, Vertex_Element_Types_In, out var result, out var boundingBox_Out);
+
+            Output_Out = result;
+            Bounding_Box_Out = boundingBox_Out;
+        }
+        #endregion
+
+        #region V3P_RGB_R
+        public void CreateDefault(out _VL_IO_PLY_.IO.PLY.Internal.V3P_RGB_R Output_Out)
+        {
+            var result = _VL_IO_PLY_.IO.PLY.Internal.V3P_RGB_R.CreateDefault();
+
+            Output_Out = result;
+        }
+
+        public void AsciiVertices(Spread<Spread<float>> Input_In, out _VL_IO_PLY_.IO.PLY.Internal.V3P_RGB_R Output_Out, out Stride.Core.Mathematics.BoundingBox Bounding_Box_Out)
+        {
+            _VL_IO_PLY_.IO.PLY.Advanced._Operations_.AsciiVertices_V3P_RGB(Input_In, out var result, out var boundingBox_Out);
+
+            Output_Out = result;
+            Bounding_Box_Out = boundingBox_Out;
+        }
+
+        public void BinaryVertices(Spread<byte> Input_In, int Count_In, bool Input_Is_Big_Endian_In, Spread<string> Vertex_Element_Types_In, int Vertex_Byte_Count_In, out _VL_IO_PLY_.IO.PLY.Internal.V3P_RGB_R Output_Out, out Stride.Core.Mathematics.BoundingBox Bounding_Box_Out)
+        {
+            _VL_IO_PLY_.IO.PLY.Advanced._Operations_.BinaryVertices_V3P_RGB(Count_In, Input_In, Input_Is_Big_Endian_In, Vertex_Byte_Count_In, Vertex_Element_Types_In, out var result, out var boundingBox_Out);
 
             Output_Out = result;
             Bounding_Box_Out = boundingBox_Out;
