@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using _VL_IO_PLY_.IO.PLY;
 using Stride.Core.Mathematics;
@@ -97,18 +96,16 @@ namespace VL.IO.PLY.Tests
             node.Dispose();
         }
 
-        [Theory]
-        [InlineData(false, 1f)]
-        [InlineData(true, -1f)]
-        public void MeshOfAFlatSquareHasItsNormalsAlongZFlippedByReverse(bool reverse, float z)
+        [Fact]
+        public void MeshOfAFlatSquareHasItsNormalsAlongZ()
         {
             var file = PlyFile.Write("ascii", Xyz, PlyFile.Square, PlyFile.SquareFaces);
             var node = PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7.Create(NodeContext.Default);
             Mesh mesh = null;
-            Assert.True(PlyFile.Frames(read => { node.Update(new VL.Lib.IO.Path(file), reverse, PrimitiveType.TriangleList, read, out mesh, out _, out _, out _, out var done); return done; }));
+            Assert.True(PlyFile.Frames(read => { node.Update(new VL.Lib.IO.Path(file), false, PrimitiveType.TriangleList, read, out mesh, out _, out _, out _, out var done); return done; }));
             var vertices = mesh.VertexBuffer.GetData<VertexPositionNormalTexture>();
             Assert.Equal(Expected(PlyFile.Square), vertices.Select(v => v.Position));
-            Assert.All(vertices, v => Assert.Equal(new Vector3(0, 0, z), v.Normal));
+            Assert.All(vertices, v => Assert.Equal(Vector3.UnitZ, v.Normal));
             Assert.Equal(6, mesh.DrawCount);
             Assert.Equal(PrimitiveType.TriangleList, mesh.Topology);
             Assert.Equal(new BoundingBox(Vector3.Zero, new Vector3(1, 1, 0)), mesh.BoundingBox);

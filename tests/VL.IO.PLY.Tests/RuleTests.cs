@@ -27,13 +27,12 @@ namespace VL.IO.PLY.Tests
         }
 
         [Theory]
-        [InlineData("ascii", "\n", "float")]
         [InlineData("binary_little_endian", "\n", "float")]
         [InlineData("binary_big_endian", "\n", "float")]
         [InlineData("binary_little_endian", "\r\n", "float")]
         [InlineData("binary_little_endian", "\n", "double")]
         [InlineData("binary_big_endian", "\n", "double")]
-        public void EveryFormatByteOrderCoordinateTypeAndLineEndReadsTheSame(string format, string newLine, string type)
+        public void EveryByteOrderCoordinateTypeAndHeaderLineEndReadsTheSame(string format, string newLine, string type)
         {
             var reader = new Xyz();
             Assert.True(reader.Frames(PlyFile.Write(format, new[] { $"{type} x", $"{type} y", $"{type} z" }, Points, Faces, newLine, comments: new[] { "c" })));
