@@ -29,14 +29,14 @@ namespace VL.IO.PLY.Tests
         [Fact]
         public void XyzReadsVerticesFacesCommentsAndObjectInfos()
         {
-            var file = PlyFile.Write("ascii", Xyz, Points, Triangle, comments: new[] { "made by hand", "second" }, objInfos: new[] { "scanner 1" });
+            var file = PlyFile.Write("ascii", Xyz, Points, Triangle, comments: new[] { "made by hand", "second comment here" }, objInfos: new[] { "scanner 1" });
             var node = PLYReader_XYZ_RcyeQFLZRPdPU3RdUWKQZx.Create(NodeContext.Default);
             Spread<Vector3> vertices = null; BoundingBox box = default; Spread<int> faces = null; Spread<string> comments = null, infos = null;
             Assert.True(PlyFile.Frames(read => { node.Update(new VL.Lib.IO.Path(file), false, read, out vertices, out box, out faces, out comments, out infos, out var done); return done; }));
             Assert.Equal(Expected(Points), vertices);
             Assert.Equal(new BoundingBox(new Vector3(0.5f, -1.25f, -0.75f), new Vector3(3f, 2.5f, 2f)), box);
             Assert.Equal(new[] { 0, 1, 2 }, faces);
-            Assert.Equal(new[] { "made by hand", "second" }, comments);
+            Assert.Equal(new[] { "made by hand", "second comment here" }, comments);
             Assert.Equal(new[] { "scanner 1" }, infos);
             node.Dispose();
         }

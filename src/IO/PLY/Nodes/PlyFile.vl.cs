@@ -162,7 +162,7 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
                         string comment = default(string);
                         if (isComment)
                         {
-                            _CoreLibBasics_.Primitive.String._Operations_.Replace(line, Identifier_In, @"", out comment);
+                            comment = line.Substring(Identifier_In.Length);
                             line_offset = (int)(global::VL.Lib.Primitive.Integer32Extensions.Inc(line_offset));
                         }
                         else
