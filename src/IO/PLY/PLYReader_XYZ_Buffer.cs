@@ -1,5 +1,96 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Buffers;
+#pragma warning disable CS0164, CS0168, CS0219, CS0169
+#pragma warning disable CS1591 // Missing XML comment for publicly visible type or member
+
 namespace _VL_IO_PLY_.IO.PLY
 {
+    public abstract class PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixnProgram : VL.Core.VLObjectProgram<PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn>
+    {
+        public abstract PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __Create__(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, VL.Core.NodeContext Node_Context);
+        public abstract PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn Update(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out);
+        public abstract PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __CreateDefault__(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self);
+        public abstract void Dispose(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self);
+        public abstract VL.Core.IVLObject __With__(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, System.Collections.Generic.IReadOnlyDictionary<string, object> values);
+    }
+    
+
+    [System.Serializable]
+    [VL.Core.ElementAttribute(TracingId = 424567u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "JUZPZHWioSeNxie2qKtixn", Name = "PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn")]
+    public class PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn : VL.Core.SwappableVLObject<PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn>, System.IDisposable
+    {
+        public override VL.Core.VLObjectProgram __Program__
+        { 
+            get { return __Program; }
+        }
+    
+        [VL.Core.CompilerServices.CreateNewAttribute]
+        public static PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn Create(VL.Core.NodeContext Node_Context)
+        {
+            var __self = new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(Node_Context, NewIdentity());
+            return __self.__Create__(Node_Context);
+        }
+    
+        public PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __Create__(VL.Core.NodeContext Node_Context)
+        {
+            return __Program.__Create__(this, Node_Context);
+        }
+    
+        public PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn Update(VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
+        {
+            return __Program.Update(this, File_Path_In, Reverse_Face_Winding_In, Read_In, out Vector4_Buffer_Out, out BoundingBox_Out, out Faces_Out, out Comments_Out, out Object_Infos_Out, out On_Completed_Out);
+        }
+    
+        [VL.Core.CompilerServices.CreateDefaultAttribute]
+        public static PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn CreateDefault()
+        {
+            var __self = new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(VL.Core.NodeContext.Default, NewIdentity());
+            return __self.__CreateDefault__();
+        }
+    
+        public PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __CreateDefault__()
+        {
+            return __Program.__CreateDefault__(this);
+        }
+    
+        public void Dispose()
+        {
+            __Program.Dispose(this);
+        }
+    
+        public PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn()
+        {
+        }
+    
+        public PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(VL.Core.NodeContext context, uint identity) : base(context, identity)
+        {
+        }
+    
+        public PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn other, object __state)
+        : base(other, __state)
+        {
+        }
+    
+        void System.IDisposable.Dispose()
+        {
+            using (var m = __GetServiceRegistry__().MakeCurrentIfNone())
+            {
+                Dispose();
+            }
+        }
+    
+        protected override VL.Core.IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        {
+            return __Program.__With__(this, values);
+        }
+    
+        public static PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixnProgram __Program = (PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixnProgram)VL.Core.TypeTracker.ConstructProgram(__TypeTracker, typeof(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixnProgram_));
+    }
+    
     internal sealed class PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixnProgram_ : PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixnProgram
     {
         public override PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn Update(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
@@ -116,88 +207,5 @@ namespace _VL_IO_PLY_.IO.PLY
                 global::VL.Core.CompilationHelper.ShieldedDisposeForManagedFields(__p_N1g3EMy84ROQMfdHSVfGG8);
             }
         }
-    }
-    
-    [System.SerializableAttribute]
-    [global::VL.Core.ElementAttribute(TracingId = 424614u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "ARSE9Yw3aeYLNHr3TGz5An", Name = "PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An")]
-    public class PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An : VL.Core.SwappableVLObject<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An>, System.IDisposable
-    {
-        public override VL.Core.VLObjectProgram __Program__ { get { return __Program; } }
-        
-        [VL.Core.CompilerServices.CreateNewAttribute]
-        public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Create(VL.Core.NodeContext Node_Context)
-        {
-            var result = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(Node_Context, VL.Core.VLObject.NewIdentity());
-            return result.__Create__(Node_Context);
-        }
-        
-        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __Create__(VL.Core.NodeContext Node_Context)
-        {
-            return __Program.__Create__(this, Node_Context);
-        }
-        
-        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Update(VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Graphics.Buffer RGBA_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out, out int VertexCount_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Vecto4_3_pos_Out)
-        {
-            return __Program.Update(this, File_Path_In, Reverse_Face_Winding_In, Read_In, out Vector4_Buffer_Out, out RGBA_Buffer_Out, out BoundingBox_Out, out Faces_Out, out Comments_Out, out Object_Infos_Out, out On_Completed_Out, out VertexCount_Out, out Vecto4_3_pos_Out);
-        }
-        
-        [VL.Core.CompilerServices.CreateDefaultAttribute]
-        public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An CreateDefault()
-        {
-            var result = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
-            return result.__CreateDefault__();
-        }
-        
-        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __CreateDefault__()
-        {
-            return __Program.__CreateDefault__(this);
-        }
-        
-        public void Dispose()
-        {
-            __Program.Dispose(this);
-        }
-        
-        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An()
-            :
-            base()
-        {
-        }
-        
-        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(VL.Core.NodeContext context, uint identity)
-            :
-            base(context, identity)
-        {
-        }
-        
-        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An other, object __state)
-            :
-            base(other, __state)
-        {
-        }
-        
-        void System.IDisposable.Dispose()
-        {
-            using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
-            {
-                Dispose();
-            }
-        }
-        
-        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
-        {
-            return __Program.__With__(this, values);
-        }
-        
-        public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram __Program = (PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram)VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An>.__TypeTracker, typeof(global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_));
-    }
-    
-    public abstract class PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram : VL.Core.VLObjectProgram<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An>
-    {
-        public abstract PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __Create__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, VL.Core.NodeContext Node_Context);
-        public abstract PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Update(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Graphics.Buffer RGBA_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out, out int VertexCount_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Vecto4_3_pos_Out);
-        public abstract PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __CreateDefault__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self);
-        public abstract void Dispose(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self);
-        public abstract VL.Core.IVLObject __With__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, global::System.Collections.Generic.IReadOnlyDictionary<string, object> values);
     }
 }

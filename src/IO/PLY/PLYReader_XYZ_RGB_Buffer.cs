@@ -14,6 +14,89 @@ using VL.Lib.Mathematics;
 using _VL_Collections_.Collections.Spread;
     
     
+    [System.SerializableAttribute]
+    [global::VL.Core.ElementAttribute(TracingId = 424614u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "ARSE9Yw3aeYLNHr3TGz5An", Name = "PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An")]
+    public class PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An : VL.Core.SwappableVLObject<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An>, System.IDisposable
+    {
+        public override VL.Core.VLObjectProgram __Program__ { get { return __Program; } }
+        
+        [VL.Core.CompilerServices.CreateNewAttribute]
+        public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Create(VL.Core.NodeContext Node_Context)
+        {
+            var result = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(Node_Context, VL.Core.VLObject.NewIdentity());
+            return result.__Create__(Node_Context);
+        }
+        
+        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __Create__(VL.Core.NodeContext Node_Context)
+        {
+            return __Program.__Create__(this, Node_Context);
+        }
+        
+        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Update(VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Graphics.Buffer RGBA_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out, out int VertexCount_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Vecto4_3_pos_Out)
+        {
+            return __Program.Update(this, File_Path_In, Reverse_Face_Winding_In, Read_In, out Vector4_Buffer_Out, out RGBA_Buffer_Out, out BoundingBox_Out, out Faces_Out, out Comments_Out, out Object_Infos_Out, out On_Completed_Out, out VertexCount_Out, out Vecto4_3_pos_Out);
+        }
+        
+        [VL.Core.CompilerServices.CreateDefaultAttribute]
+        public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An CreateDefault()
+        {
+            var result = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
+            return result.__CreateDefault__();
+        }
+        
+        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __CreateDefault__()
+        {
+            return __Program.__CreateDefault__(this);
+        }
+        
+        public void Dispose()
+        {
+            __Program.Dispose(this);
+        }
+        
+        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An()
+            :
+            base()
+        {
+        }
+        
+        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(VL.Core.NodeContext context, uint identity)
+            :
+            base(context, identity)
+        {
+        }
+        
+        public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An other, object __state)
+            :
+            base(other, __state)
+        {
+        }
+        
+        void System.IDisposable.Dispose()
+        {
+            using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
+            {
+                Dispose();
+            }
+        }
+        
+        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        {
+            return __Program.__With__(this, values);
+        }
+        
+        public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram __Program = (PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram)VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An>.__TypeTracker, typeof(global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_));
+    }
+    
+    public abstract class PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram : VL.Core.VLObjectProgram<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An>
+    {
+        public abstract PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __Create__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, VL.Core.NodeContext Node_Context);
+        public abstract PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Update(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Graphics.Buffer RGBA_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out, out int VertexCount_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Vecto4_3_pos_Out);
+        public abstract PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __CreateDefault__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self);
+        public abstract void Dispose(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self);
+        public abstract VL.Core.IVLObject __With__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, global::System.Collections.Generic.IReadOnlyDictionary<string, object> values);
+    }
+    
     internal sealed class PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_ : PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram
     {
         
@@ -247,97 +330,6 @@ using _VL_Collections_.Collections.Spread;
             colorsBufferNode = VL.Core.CompilationHelper.GetValueOrExisting<_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>>>(values, "__p_BtFt1TT1P4OXKUJtYuS51x", ref c.__p_BtPn1IE2U0INTOLiJmH91f);
             cachedPositions3 = VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3>>(values, "__cp_NAIqLv3t6ObMkzFzergvnX", ref c.__cp_NAIqLv3t6ObMkzFzergvnX);
             return this.__WITH__(__self, c, vertexCount, positions3, reader, positionsBufferNode, colorsBufferNode, cachedPositions3);
-        }
-    }
-    
-    public abstract class PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program : VL.Core.VLObjectProgram<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>
-    {
-        
-        public abstract PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __Create__(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self, VL.Core.NodeContext Node_Context);
-        
-        public abstract PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Update(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("TriangleList", false)] Stride.Graphics.PrimitiveType Topology_In, bool Read_In, out Stride.Rendering.Mesh Output_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out);
-        
-        public abstract PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __CreateDefault__(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self);
-        
-        public abstract void Dispose(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self);
-        
-        public abstract VL.Core.IVLObject __With__(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self, System.Collections.Generic.IReadOnlyDictionary<string, object> values);
-    }
-    
-    [Serializable()]
-    [VL.Core.ElementAttribute(TracingId=427277u, DocumentId="Q9aa3k08RBtM2g5jhZpzwc", PersistentId="G5CKqXTZVYhOhF53Xi1so7", Name="PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7")]
-    public class PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 : VL.Core.SwappableVLObject<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>, System.IDisposable
-    {
-        
-        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program __Program = ((PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program)(VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>.__TypeTracker, typeof(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program_))));
-        
-        public override VL.Core.VLObjectProgram __Program__
-        {
-            get
-            {
-                return __Program;
-            }
-        }
-        
-        [CreateNewAttribute()]
-        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Create(VL.Core.NodeContext Node_Context)
-        {
-            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __result__ = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(Node_Context, VL.Core.VLObject.NewIdentity());
-            return __result__.__Create__(Node_Context);
-        }
-        
-        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __Create__(VL.Core.NodeContext Node_Context)
-        {
-            return __Program.__Create__(this, Node_Context);
-        }
-        
-        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Update(VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("TriangleList", false)] Stride.Graphics.PrimitiveType Topology_In, bool Read_In, out Stride.Rendering.Mesh Output_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
-        {
-            return __Program.Update(this, File_Path_In, Reverse_Face_Winding_In, Topology_In, Read_In, out Output_Out, out BoundingBox_Out, out Comments_Out, out Object_Infos_Out, out On_Completed_Out);
-        }
-        
-        [CreateDefaultAttribute()]
-        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 CreateDefault()
-        {
-            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __result__ = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
-            return __result__.__CreateDefault__();
-        }
-        
-        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __CreateDefault__()
-        {
-            return __Program.__CreateDefault__(this);
-        }
-        
-        public void Dispose()
-        {
-            __Program.Dispose(this);
-        }
-        
-        void System.IDisposable.Dispose()
-        {
-            using (VL.Core.ServiceRegistry.CurrentSubscription __ = this.__GetServiceRegistry__().MakeCurrentIfNone())
-            {
-                this.Dispose();
-            }
-        }
-        
-        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7()
-        {
-        }
-        
-        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(VL.Core.NodeContext context, uint identity) : 
-                base(context, identity)
-        {
-        }
-        
-        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 other, object __state) : 
-                base(other, __state)
-        {
-        }
-        
-        protected override VL.Core.IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
-        {
-            return __Program.__With__(this, values);
         }
     }
 }

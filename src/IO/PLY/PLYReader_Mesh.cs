@@ -14,6 +14,97 @@ using Vert = Stride.Graphics.VertexPositionNormalTexture;
 
 namespace _VL_IO_PLY_.IO.PLY
 {
+    public abstract class PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program : VL.Core.VLObjectProgram<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>
+    {
+        
+        public abstract PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __Create__(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self, VL.Core.NodeContext Node_Context);
+        
+        public abstract PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Update(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("TriangleList", false)] Stride.Graphics.PrimitiveType Topology_In, bool Read_In, out Stride.Rendering.Mesh Output_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out);
+        
+        public abstract PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __CreateDefault__(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self);
+        
+        public abstract void Dispose(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self);
+        
+        public abstract VL.Core.IVLObject __With__(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self, System.Collections.Generic.IReadOnlyDictionary<string, object> values);
+    }
+    
+    [Serializable()]
+    [VL.Core.ElementAttribute(TracingId=427277u, DocumentId="Q9aa3k08RBtM2g5jhZpzwc", PersistentId="G5CKqXTZVYhOhF53Xi1so7", Name="PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7")]
+    public class PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 : VL.Core.SwappableVLObject<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>, System.IDisposable
+    {
+        
+        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program __Program = ((PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program)(VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>.__TypeTracker, typeof(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program_))));
+        
+        public override VL.Core.VLObjectProgram __Program__
+        {
+            get
+            {
+                return __Program;
+            }
+        }
+        
+        [CreateNewAttribute()]
+        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Create(VL.Core.NodeContext Node_Context)
+        {
+            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __result__ = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(Node_Context, VL.Core.VLObject.NewIdentity());
+            return __result__.__Create__(Node_Context);
+        }
+        
+        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __Create__(VL.Core.NodeContext Node_Context)
+        {
+            return __Program.__Create__(this, Node_Context);
+        }
+        
+        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Update(VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("TriangleList", false)] Stride.Graphics.PrimitiveType Topology_In, bool Read_In, out Stride.Rendering.Mesh Output_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
+        {
+            return __Program.Update(this, File_Path_In, Reverse_Face_Winding_In, Topology_In, Read_In, out Output_Out, out BoundingBox_Out, out Comments_Out, out Object_Infos_Out, out On_Completed_Out);
+        }
+        
+        [CreateDefaultAttribute()]
+        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 CreateDefault()
+        {
+            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __result__ = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
+            return __result__.__CreateDefault__();
+        }
+        
+        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __CreateDefault__()
+        {
+            return __Program.__CreateDefault__(this);
+        }
+        
+        public void Dispose()
+        {
+            __Program.Dispose(this);
+        }
+        
+        void System.IDisposable.Dispose()
+        {
+            using (VL.Core.ServiceRegistry.CurrentSubscription __ = this.__GetServiceRegistry__().MakeCurrentIfNone())
+            {
+                this.Dispose();
+            }
+        }
+        
+        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7()
+        {
+        }
+        
+        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(VL.Core.NodeContext context, uint identity) : 
+                base(context, identity)
+        {
+        }
+        
+        public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 other, object __state) : 
+                base(other, __state)
+        {
+        }
+        
+        protected override VL.Core.IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        {
+            return __Program.__With__(this, values);
+        }
+    }
+    
    internal sealed class PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program_ : PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program
    {
       public override PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Update(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __self , VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)]bool Reverse_Face_Winding_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("TriangleList", false)]global::Stride.Graphics.PrimitiveType Topology_In, bool Read_In, out global::Stride.Rendering.Mesh Output_Out, out global::Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<System.String> Comments_Out, out VL.Lib.Collections.Spread<System.String> Object_Infos_Out, out bool On_Completed_Out)
