@@ -16,6 +16,15 @@ namespace _VL_IO_PLY_
 {
     namespace IO.PLY.Internal
     {
+        public abstract class V4P_RGB_RProgram : VLObjectProgram<V4P_RGB_R>
+        {
+            public abstract V4P_RGB_R __Create__(V4P_RGB_R __self, NodeContext Node_Context, Spread<Vector4> Position_In, Spread<Color4> Color_In);
+            public abstract V4P_RGB_R Split(V4P_RGB_R __self, out Spread<Vector4> Position_Out, out Spread<Color4> Color_Out);
+            public abstract V4P_RGB_R __CreateDefault__(V4P_RGB_R __self);
+            public abstract void Dispose(V4P_RGB_R __self);
+            public abstract IVLObject __With__(V4P_RGB_R __self, IReadOnlyDictionary<String, object> values);
+        }
+        
         [System.Serializable]
         [VL.Core.ElementAttribute(TracingId = 427219u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "TOXjlRWm58IMDUHLcmBgqJ", Name = "V4P_RGB_R")]
         public class V4P_RGB_R : VL.Core.SwappableVLObject<global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R>, System.IDisposable
