@@ -96,7 +96,7 @@ namespace _VL_IO_PLY_.IO.PLY
         public override PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn Update(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
         {
             var state = __self.__Restore<__State>();
-            var p_HxfJvNxhp1tNsmPMusHiN4 = state.__p_HxfJvNxhp1tNsmPMusHiN4.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out var Mesh_Out, out var BoundingBox, out var Faces, out var Comments, out var Object_Infos, out var On_Completed);
+            var p_HxxIhCwnc9xNxkCRphVbZ4 = state.__p_HxxIhCwnc9xNxkCRphVbZ4.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out var Mesh_Out, out var BoundingBox, out var Faces, out var Comments, out var Object_Infos, out var On_Completed);
             var _P3G3ze1uxEzLW2KH7Ou8s6 = Mesh_Out;
             const int Offset_In = default;
             const int ElementCount_In = default;
@@ -106,7 +106,7 @@ namespace _VL_IO_PLY_.IO.PLY
             const bool Clear_In = default;
             const bool Dispose_In = default;
             var UpdateResource_In = On_Completed;
-            var p_N1g3EMy84ROQMfdHSVfGG8 = state.__p_N1g3EMy84ROQMfdHSVfGG8.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(_P3G3ze1uxEzLW2KH7Ou8s6, Offset_In, ElementCount_In, WriteOnceOnly_In, SetCount_In, Append_In, Clear_In, Dispose_In, UpdateResource_In, out var Buffer_Out, out var __Events__VIX8rLMBk9rMmLt8m31OMB_Out);
+            var p_N1e4WRb06VMPRkzAPPcEP4 = state.__p_N1e4WRb06VMPRkzAPPcEP4.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(_P3G3ze1uxEzLW2KH7Ou8s6, Offset_In, ElementCount_In, WriteOnceOnly_In, SetCount_In, Append_In, Clear_In, Dispose_In, UpdateResource_In, out var Buffer_Out, out var __Events__VIX8rLMBk9rMmLt8m31OMB_Out);
             Vector4_Buffer_Out = Buffer_Out;
             BoundingBox_Out = BoundingBox;
             Faces_Out = Faces;
@@ -114,15 +114,15 @@ namespace _VL_IO_PLY_.IO.PLY
             Object_Infos_Out = Object_Infos;
             On_Completed_Out = On_Completed;
             if (__self.__GetContext__().IsImmutable
-                && (!object.ReferenceEquals(p_HxfJvNxhp1tNsmPMusHiN4, state.__p_HxfJvNxhp1tNsmPMusHiN4) || !object.ReferenceEquals(_P3G3ze1uxEzLW2KH7Ou8s6, state.__slot_P3G3ze1uxEzLW2KH7Ou8s6) || !object.ReferenceEquals(p_N1g3EMy84ROQMfdHSVfGG8, state.__p_N1g3EMy84ROQMfdHSVfGG8)))
-                return new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(__self, new __State(state) { __p_HxfJvNxhp1tNsmPMusHiN4 = p_HxfJvNxhp1tNsmPMusHiN4, __slot_P3G3ze1uxEzLW2KH7Ou8s6 = _P3G3ze1uxEzLW2KH7Ou8s6, __p_N1g3EMy84ROQMfdHSVfGG8 = p_N1g3EMy84ROQMfdHSVfGG8 });
+                && (!object.ReferenceEquals(p_HxxIhCwnc9xNxkCRphVbZ4, state.__p_HxxIhCwnc9xNxkCRphVbZ4) || !object.ReferenceEquals(_P3G3ze1uxEzLW2KH7Ou8s6, state.__slot_P3G3ze1uxEzLW2KH7Ou8s6) || !object.ReferenceEquals(p_N1e4WRb06VMPRkzAPPcEP4, state.__p_N1e4WRb06VMPRkzAPPcEP4)))
+                return new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(__self, new __State(state) { __p_HxxIhCwnc9xNxkCRphVbZ4 = p_HxxIhCwnc9xNxkCRphVbZ4, __slot_P3G3ze1uxEzLW2KH7Ou8s6 = _P3G3ze1uxEzLW2KH7Ou8s6, __p_N1e4WRb06VMPRkzAPPcEP4 = p_N1e4WRb06VMPRkzAPPcEP4 });
             else if (__self.__GetContext__().IsImmutable)
                 return __self;
             else
             {
-                state.__p_HxfJvNxhp1tNsmPMusHiN4 = p_HxfJvNxhp1tNsmPMusHiN4;
+                state.__p_HxxIhCwnc9xNxkCRphVbZ4 = p_HxxIhCwnc9xNxkCRphVbZ4;
                 state.__slot_P3G3ze1uxEzLW2KH7Ou8s6 = _P3G3ze1uxEzLW2KH7Ou8s6;
-                state.__p_N1g3EMy84ROQMfdHSVfGG8 = p_N1g3EMy84ROQMfdHSVfGG8;
+                state.__p_N1e4WRb06VMPRkzAPPcEP4 = p_N1e4WRb06VMPRkzAPPcEP4;
                 return __self;
             }
         }
@@ -132,11 +132,11 @@ namespace _VL_IO_PLY_.IO.PLY
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var state = new __State();
             __self.__State = state;
-            var p_HxfJvNxhp1tNsmPMusHiN4 = global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "HxxIhCwnc9xNxkCRphVbZ4", 424570u));
-            var p_N1g3EMy84ROQMfdHSVfGG8 = global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.Create(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "N1e4WRb06VMPRkzAPPcEP4", 424580u));
+            var p_HxxIhCwnc9xNxkCRphVbZ4 = global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "HxxIhCwnc9xNxkCRphVbZ4", 424570u));
+            var p_N1e4WRb06VMPRkzAPPcEP4 = global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.Create(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "N1e4WRb06VMPRkzAPPcEP4", 424580u));
             state.__slot_P3G3ze1uxEzLW2KH7Ou8s6 = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector4>();
-            state.__p_HxfJvNxhp1tNsmPMusHiN4 = p_HxfJvNxhp1tNsmPMusHiN4;
-            state.__p_N1g3EMy84ROQMfdHSVfGG8 = p_N1g3EMy84ROQMfdHSVfGG8;
+            state.__p_HxxIhCwnc9xNxkCRphVbZ4 = p_HxxIhCwnc9xNxkCRphVbZ4;
+            state.__p_N1e4WRb06VMPRkzAPPcEP4 = p_N1e4WRb06VMPRkzAPPcEP4;
             return __self;
         }
         
@@ -145,8 +145,8 @@ namespace _VL_IO_PLY_.IO.PLY
             var state = new __State();
             __self.__State = state;
             state.__slot_P3G3ze1uxEzLW2KH7Ou8s6 = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector4>();
-            state.__p_HxfJvNxhp1tNsmPMusHiN4 = global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.CreateDefault();
-            state.__p_N1g3EMy84ROQMfdHSVfGG8 = global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.CreateDefault();
+            state.__p_HxxIhCwnc9xNxkCRphVbZ4 = global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.CreateDefault();
+            state.__p_N1e4WRb06VMPRkzAPPcEP4 = global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.CreateDefault();
             return __self;
         }
         
@@ -162,17 +162,17 @@ namespace _VL_IO_PLY_.IO.PLY
             }
         }
         
-        PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __WITH__(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, __State __state, VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4> __slot_P3G3ze1uxEzLW2KH7Ou8s6, global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_HxfJvNxhp1tNsmPMusHiN4, global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_N1g3EMy84ROQMfdHSVfGG8)
+        PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __WITH__(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, __State __state, VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4> __slot_P3G3ze1uxEzLW2KH7Ou8s6, global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_HxxIhCwnc9xNxkCRphVbZ4, global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_N1e4WRb06VMPRkzAPPcEP4)
         {
             if (__self.__GetContext__().IsImmutable)
             {
-                return object.ReferenceEquals(__slot_P3G3ze1uxEzLW2KH7Ou8s6, __state.__slot_P3G3ze1uxEzLW2KH7Ou8s6) && object.ReferenceEquals(__p_HxfJvNxhp1tNsmPMusHiN4, __state.__p_HxfJvNxhp1tNsmPMusHiN4) && object.ReferenceEquals(__p_N1g3EMy84ROQMfdHSVfGG8, __state.__p_N1g3EMy84ROQMfdHSVfGG8) ? __self : new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(__self, new __State(__state) { __slot_P3G3ze1uxEzLW2KH7Ou8s6 = __slot_P3G3ze1uxEzLW2KH7Ou8s6, __p_HxfJvNxhp1tNsmPMusHiN4 = __p_HxfJvNxhp1tNsmPMusHiN4, __p_N1g3EMy84ROQMfdHSVfGG8 = __p_N1g3EMy84ROQMfdHSVfGG8 });
+                return object.ReferenceEquals(__slot_P3G3ze1uxEzLW2KH7Ou8s6, __state.__slot_P3G3ze1uxEzLW2KH7Ou8s6) && object.ReferenceEquals(__p_HxxIhCwnc9xNxkCRphVbZ4, __state.__p_HxxIhCwnc9xNxkCRphVbZ4) && object.ReferenceEquals(__p_N1e4WRb06VMPRkzAPPcEP4, __state.__p_N1e4WRb06VMPRkzAPPcEP4) ? __self : new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(__self, new __State(__state) { __slot_P3G3ze1uxEzLW2KH7Ou8s6 = __slot_P3G3ze1uxEzLW2KH7Ou8s6, __p_HxxIhCwnc9xNxkCRphVbZ4 = __p_HxxIhCwnc9xNxkCRphVbZ4, __p_N1e4WRb06VMPRkzAPPcEP4 = __p_N1e4WRb06VMPRkzAPPcEP4 });
             }
             else
             {
                 __state.__slot_P3G3ze1uxEzLW2KH7Ou8s6 = __slot_P3G3ze1uxEzLW2KH7Ou8s6;
-                __state.__p_HxfJvNxhp1tNsmPMusHiN4 = __p_HxfJvNxhp1tNsmPMusHiN4;
-                __state.__p_N1g3EMy84ROQMfdHSVfGG8 = __p_N1g3EMy84ROQMfdHSVfGG8;
+                __state.__p_HxxIhCwnc9xNxkCRphVbZ4 = __p_HxxIhCwnc9xNxkCRphVbZ4;
+                __state.__p_N1e4WRb06VMPRkzAPPcEP4 = __p_N1e4WRb06VMPRkzAPPcEP4;
                 return __self;
             }
         }
@@ -180,7 +180,7 @@ namespace _VL_IO_PLY_.IO.PLY
         public override VL.Core.IVLObject __With__(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             var state = __self.__Restore<__State>();
-            return __WITH__(__self, state, global::VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>(values, "__slot_P3G3ze1uxEzLW2KH7Ou8s6", ref state.__slot_P3G3ze1uxEzLW2KH7Ou8s6), global::VL.Core.CompilationHelper.GetValueOrExisting<global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>>(values, "__p_HxxIhCwnc9xNxkCRphVbZ4", ref state.__p_HxfJvNxhp1tNsmPMusHiN4), global::VL.Core.CompilationHelper.GetValueOrExisting<global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>>(values, "__p_N1e4WRb06VMPRkzAPPcEP4", ref state.__p_N1g3EMy84ROQMfdHSVfGG8));
+            return __WITH__(__self, state, global::VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>(values, "__slot_P3G3ze1uxEzLW2KH7Ou8s6", ref state.__slot_P3G3ze1uxEzLW2KH7Ou8s6), global::VL.Core.CompilationHelper.GetValueOrExisting<global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>>(values, "__p_HxxIhCwnc9xNxkCRphVbZ4", ref state.__p_HxxIhCwnc9xNxkCRphVbZ4), global::VL.Core.CompilationHelper.GetValueOrExisting<global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>>(values, "__p_N1e4WRb06VMPRkzAPPcEP4", ref state.__p_N1e4WRb06VMPRkzAPPcEP4));
         }
         
         [System.SerializableAttribute]
@@ -189,22 +189,22 @@ namespace _VL_IO_PLY_.IO.PLY
             [global::VL.Core.ElementAttribute(TracingId = 424590u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "P3G3ze1uxEzLW2KH7Ou8s6", Name = "__slot_P3G3ze1uxEzLW2KH7Ou8s6")]
             public VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4> __slot_P3G3ze1uxEzLW2KH7Ou8s6;
             [global::VL.Core.ElementAttribute(TracingId = 424570u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "HxxIhCwnc9xNxkCRphVbZ4", Name="PLYReader", IsManaged = true, IsAutoGenerated = true)]
-            public global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_HxfJvNxhp1tNsmPMusHiN4;
+            public global::_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_HxxIhCwnc9xNxkCRphVbZ4;
             
             [global::VL.Core.ElementAttribute(TracingId = 424580u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "N1e4WRb06VMPRkzAPPcEP4", Name="DynamicBuffer", IsManaged = true, IsAutoGenerated = true)]
-            public global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_N1g3EMy84ROQMfdHSVfGG8;
+            public global::_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_N1e4WRb06VMPRkzAPPcEP4;
             public __State() { }
             public __State(__State other)
             {
                 this.__slot_P3G3ze1uxEzLW2KH7Ou8s6 = other.__slot_P3G3ze1uxEzLW2KH7Ou8s6;
-                this.__p_HxfJvNxhp1tNsmPMusHiN4 = other.__p_HxfJvNxhp1tNsmPMusHiN4;
-                this.__p_N1g3EMy84ROQMfdHSVfGG8 = other.__p_N1g3EMy84ROQMfdHSVfGG8;
+                this.__p_HxxIhCwnc9xNxkCRphVbZ4 = other.__p_HxxIhCwnc9xNxkCRphVbZ4;
+                this.__p_N1e4WRb06VMPRkzAPPcEP4 = other.__p_N1e4WRb06VMPRkzAPPcEP4;
             }
             
             void System.IDisposable.Dispose()
             {
-                global::VL.Core.CompilationHelper.ShieldedDisposeForManagedFields(__p_HxfJvNxhp1tNsmPMusHiN4);
-                global::VL.Core.CompilationHelper.ShieldedDisposeForManagedFields(__p_N1g3EMy84ROQMfdHSVfGG8);
+                global::VL.Core.CompilationHelper.ShieldedDisposeForManagedFields(__p_HxxIhCwnc9xNxkCRphVbZ4);
+                global::VL.Core.CompilationHelper.ShieldedDisposeForManagedFields(__p_N1e4WRb06VMPRkzAPPcEP4);
             }
         }
     }

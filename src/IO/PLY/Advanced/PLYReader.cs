@@ -87,12 +87,12 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
         {
             var state = __self.__Restore<__State>();
             var __p_RxPWoNGTjOrQaHryDUMzkB_Changed = __State.__slot_SkJYK5ps0YeO0FA12kXloo;
-            var __p_DkbjwtOmt1wLC6W0McJujL_Changed_Changed = state.__p_DkbjwtOmt1wLC6W0McJujL.Update(Reverse_Face_Winding_In, out var Changed_Out, out var HasChanged_Out);
+            var __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed = state.__p_DkjoulJwd0cMR3Y6JzRtdJ.Update(Reverse_Face_Winding_In, out var Changed_Out, out var HasChanged_Out);
             bool __p_RxPWoNGTjOrQaHryDUMzkB_Invalidate = Read_In || Changed_Out || __p_RxPWoNGTjOrQaHryDUMzkB_Changed;
             var __p_RxPWoNGTjOrQaHryDUMzkB_Updated = state.__p_RxPWoNGTjOrQaHryDUMzkB.Update(File_Path_In, __p_RxPWoNGTjOrQaHryDUMzkB_Invalidate, out var Output_1_Out, out var TotalBytes_Out, out var RaisedMax_1_Out, out var Done_Out);
-            bool __p_RkRydtk4GdRNFM66DUoL21_HasChanged = false;
+            bool __p_RkHxain8KaCFBT73VHxH48_HasChanged = false;
             var __fallback___13 = VL.Core.ServiceRegistry.CurrentOrGlobal;
-            _VL_Reactive_.Reactive.ForEach._Operations_.Update_H<object, VL.Lib.Collections.Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(state.__p_RkRydtk4GdRNFM66DUoL21, Output_1_Out, __p_RkRydtk4GdRNFM66DUoL21_HasChanged, (Func<object>) (() =>
+            _VL_Reactive_.Reactive.ForEach._Operations_.Update_H<object, VL.Lib.Collections.Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(state.__p_RkHxain8KaCFBT73VHxH48, Output_1_Out, __p_RkHxain8KaCFBT73VHxH48_HasChanged, (Func<object>) (() =>
             {
                 using (VL.Core.ServiceRegistry.CurrentSubscription subscription = __fallback___13.MakeCurrentIfNone())
                     return new __PWBbGi3VICfM9dm5GSxl4V();
@@ -123,14 +123,14 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
                     var __p_PpUrZCW0AY8MPl5mve0h4M_Updated = _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>.Create<AdM>(__self.__GetContext__().CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "PpNsTHY1DE9VIz2yqq9y6X", 424763U), IsText_Out, Comments_1_Out, Object_Infos_1_Out, Vertices_1, BoundingBox_1, Faces_1);
                     return Tuple.Create<object, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(__state, __p_PpUrZCW0AY8MPl5mve0h4M_Updated);
                 }
-            }), out var __p_RkRydtk4GdRNFM66DUoL21_Updated, out var OnOutput_Out);
-            bool __p_OCR4x9K8JcCNwG1V4Frt34_HasChanged = false;
-            var __p_OCR4x9K8JcCNwG1V4Frt34_Updated = state.__p_OCR4x9K8JcCNwG1V4Frt34;
-            _VL_Reactive_.Reactive.HoldLatest._Operations_.Update_H<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(state.__p_OCR4x9K8JcCNwG1V4Frt34, OnOutput_Out, __p_OCR4x9K8JcCNwG1V4Frt34_HasChanged, ref __p_OCR4x9K8JcCNwG1V4Frt34_Updated);
-            VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_OCR4x9K8JcCNwG1V4Frt34_Held = default;
+            }), out var __p_RkHxain8KaCFBT73VHxH48_Updated, out var OnOutput_Out);
+            bool __p_OCS0h5N2SvRVgD8G2Cqj35_HasChanged = false;
+            var __p_OCS0h5N2SvRVgD8G2Cqj35_Updated = state.__p_OCS0h5N2SvRVgD8G2Cqj35;
+            _VL_Reactive_.Reactive.HoldLatest._Operations_.Update_H<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(state.__p_OCS0h5N2SvRVgD8G2Cqj35, OnOutput_Out, __p_OCS0h5N2SvRVgD8G2Cqj35_HasChanged, ref __p_OCS0h5N2SvRVgD8G2Cqj35_Updated);
+            VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_OCS0h5N2SvRVgD8G2Cqj35_Held = default;
             _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T> Data_Out = default;
             bool OnTransition_Out = default;
-            _VL_Reactive_.Reactive.HoldLatest._Operations_.GetData_H(__p_OCR4x9K8JcCNwG1V4Frt34_Updated, ref __p_OCR4x9K8JcCNwG1V4Frt34_Held, ref Data_Out, ref OnTransition_Out);
+            _VL_Reactive_.Reactive.HoldLatest._Operations_.GetData_H(__p_OCS0h5N2SvRVgD8G2Cqj35_Updated, ref __p_OCS0h5N2SvRVgD8G2Cqj35_Held, ref Data_Out, ref OnTransition_Out);
             Data_Out.Split(out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_IsText_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Comments_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Object_Infos_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Vertices_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_BoundingBox_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Faces_Out);
             Vertices_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_Vertices_Out;
             BoundingBox_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_BoundingBox_Out;
@@ -139,13 +139,13 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
             Object_Infos_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_Object_Infos_Out;
             On_Completed_Out = OnTransition_Out;
             if (__self.__GetContext__().IsImmutable)
-                __self = __p_DkbjwtOmt1wLC6W0McJujL_Changed_Changed != state.__p_DkbjwtOmt1wLC6W0McJujL || __p_RxPWoNGTjOrQaHryDUMzkB_Updated != state.__p_RxPWoNGTjOrQaHryDUMzkB || __p_RkRydtk4GdRNFM66DUoL21_Updated != state.__p_RkRydtk4GdRNFM66DUoL21 || __p_OCR4x9K8JcCNwG1V4Frt34_Held != state.__p_OCR4x9K8JcCNwG1V4Frt34 ? new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(__self, new __State(state) { __p_DkbjwtOmt1wLC6W0McJujL = __p_DkbjwtOmt1wLC6W0McJujL_Changed_Changed, __p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Updated, __p_RkRydtk4GdRNFM66DUoL21 = __p_RkRydtk4GdRNFM66DUoL21_Updated, __p_OCR4x9K8JcCNwG1V4Frt34 = __p_OCR4x9K8JcCNwG1V4Frt34_Held }) : __self;
+                __self = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed != state.__p_DkjoulJwd0cMR3Y6JzRtdJ || __p_RxPWoNGTjOrQaHryDUMzkB_Updated != state.__p_RxPWoNGTjOrQaHryDUMzkB || __p_RkHxain8KaCFBT73VHxH48_Updated != state.__p_RkHxain8KaCFBT73VHxH48 || __p_OCS0h5N2SvRVgD8G2Cqj35_Held != state.__p_OCS0h5N2SvRVgD8G2Cqj35 ? new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(__self, new __State(state) { __p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed, __p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Updated, __p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48_Updated, __p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_Held }) : __self;
             else
             {
-                state.__p_DkbjwtOmt1wLC6W0McJujL = __p_DkbjwtOmt1wLC6W0McJujL_Changed_Changed;
+                state.__p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed;
                 state.__p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Updated;
-                state.__p_RkRydtk4GdRNFM66DUoL21 = __p_RkRydtk4GdRNFM66DUoL21_Updated;
-                state.__p_OCR4x9K8JcCNwG1V4Frt34 = __p_OCR4x9K8JcCNwG1V4Frt34_Held;
+                state.__p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48_Updated;
+                state.__p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_Held;
             }
             return __self;
         }
@@ -155,24 +155,24 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
             var state = new __State();
             __self.__State = state;
             var __p_RxPWoNGTjOrQaHryDUMzkB_Created = _VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo.Create(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "RxPWoNGTjOrQaHryDUMzkB", 424725U));
-            _VL_Reactive_.Reactive.ForEach._Operations_.Create_H<object, VL.Lib.Collections.Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "RkHxain8KaCFBT73VHxH48", 424732U), out var __p_RkRydtk4GdRNFM66DUoL21_Created);
-            var __p_DkbjwtOmt1wLC6W0McJujL_Changed_Created = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "DkjoulJwd0cMR3Y6JzRtdJ", 424810U), true);
-            var __p_OCR4x9K8JcCNwG1V4Frt34_Initial = _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>.CreateDefault<AdM>();
-            _VL_Reactive_.Reactive.HoldLatest._Operations_.Create_H<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "OCS0h5N2SvRVgD8G2Cqj35", 424819U), __p_OCR4x9K8JcCNwG1V4Frt34_Initial, out var __p_OCR4x9K8JcCNwG1V4Frt34_HoldLatest_Created);
+            _VL_Reactive_.Reactive.ForEach._Operations_.Create_H<object, VL.Lib.Collections.Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "RkHxain8KaCFBT73VHxH48", 424732U), out var __p_RkHxain8KaCFBT73VHxH48_Created);
+            var __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Created = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "DkjoulJwd0cMR3Y6JzRtdJ", 424810U), true);
+            var __p_OCS0h5N2SvRVgD8G2Cqj35_Initial = _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>.CreateDefault<AdM>();
+            _VL_Reactive_.Reactive.HoldLatest._Operations_.Create_H<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "OCS0h5N2SvRVgD8G2Cqj35", 424819U), __p_OCS0h5N2SvRVgD8G2Cqj35_Initial, out var __p_OCS0h5N2SvRVgD8G2Cqj35_HoldLatest_Created);
             state.__p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Created;
-            state.__p_RkRydtk4GdRNFM66DUoL21 = __p_RkRydtk4GdRNFM66DUoL21_Created;
-            state.__p_DkbjwtOmt1wLC6W0McJujL = __p_DkbjwtOmt1wLC6W0McJujL_Changed_Created;
-            state.__p_OCR4x9K8JcCNwG1V4Frt34 = __p_OCR4x9K8JcCNwG1V4Frt34_HoldLatest_Created;
+            state.__p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48_Created;
+            state.__p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Created;
+            state.__p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_HoldLatest_Created;
             return __self;
         }
         public override PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __CreateDefault__(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self)
         {
             var state = new __State();
             __self.__State = state;
-            state.__p_DkbjwtOmt1wLC6W0McJujL = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool>.CreateDefault<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>();
+            state.__p_DkjoulJwd0cMR3Y6JzRtdJ = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool>.CreateDefault<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>();
             state.__p_RxPWoNGTjOrQaHryDUMzkB = _VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo.CreateDefault();
-            state.__p_RkRydtk4GdRNFM66DUoL21 = null;
-            state.__p_OCR4x9K8JcCNwG1V4Frt34 = null;
+            state.__p_RkHxain8KaCFBT73VHxH48 = null;
+            state.__p_OCS0h5N2SvRVgD8G2Cqj35 = null;
             return __self;
         }
         public override void Dispose(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self)
@@ -193,16 +193,16 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
             public static bool __slot_SkJYK5ps0YeO0FA12kXloo;
 
             [VL.Core.ElementAttribute(TracingId = 424810U, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "DkjoulJwd0cMR3Y6JzRtdJ", Name = "Changed", IsManaged = true, IsAutoGenerated = true)]
-            public _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool> __p_DkbjwtOmt1wLC6W0McJujL;
+            public _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool> __p_DkjoulJwd0cMR3Y6JzRtdJ;
 
             [VL.Core.ElementAttribute(TracingId = 424725U, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "RxPWoNGTjOrQaHryDUMzkB", Name = "FileReader (Reactive)", IsManaged = true, IsAutoGenerated = true)]
             public _VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo __p_RxPWoNGTjOrQaHryDUMzkB;
 
             [VL.Core.ElementAttribute(TracingId = 424732U, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "RkHxain8KaCFBT73VHxH48", Name = "ForEach", IsManaged = true, IsAutoGenerated = true)]
-            public VL.Lib.Reactive.ForEach<object, Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_RkRydtk4GdRNFM66DUoL21;
+            public VL.Lib.Reactive.ForEach<object, Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_RkHxain8KaCFBT73VHxH48;
 
             [VL.Core.ElementAttribute(TracingId = 424819U, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "OCS0h5N2SvRVgD8G2Cqj35", Name = "HoldLatest", IsManaged = true, IsAutoGenerated = true)]
-            public VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_OCR4x9K8JcCNwG1V4Frt34;
+            public VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_OCS0h5N2SvRVgD8G2Cqj35;
 
             public __State()
             {
@@ -210,18 +210,18 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
 
             public __State(__State other)
             {
-                __p_DkbjwtOmt1wLC6W0McJujL = other.__p_DkbjwtOmt1wLC6W0McJujL;
+                __p_DkjoulJwd0cMR3Y6JzRtdJ = other.__p_DkjoulJwd0cMR3Y6JzRtdJ;
                 __p_RxPWoNGTjOrQaHryDUMzkB = other.__p_RxPWoNGTjOrQaHryDUMzkB;
-                __p_RkRydtk4GdRNFM66DUoL21 = other.__p_RkRydtk4GdRNFM66DUoL21;
-                __p_OCR4x9K8JcCNwG1V4Frt34 = other.__p_OCR4x9K8JcCNwG1V4Frt34;
+                __p_RkHxain8KaCFBT73VHxH48 = other.__p_RkHxain8KaCFBT73VHxH48;
+                __p_OCS0h5N2SvRVgD8G2Cqj35 = other.__p_OCS0h5N2SvRVgD8G2Cqj35;
             }
 
             void System.IDisposable.Dispose()
             {
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_DkbjwtOmt1wLC6W0McJujL);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_DkjoulJwd0cMR3Y6JzRtdJ);
                 CompilationHelper.ShieldedDisposeForManagedFields(__p_RxPWoNGTjOrQaHryDUMzkB);
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_RkRydtk4GdRNFM66DUoL21);
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_OCR4x9K8JcCNwG1V4Frt34);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_RkHxain8KaCFBT73VHxH48);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_OCS0h5N2SvRVgD8G2Cqj35);
             }
         }
 
@@ -244,19 +244,19 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
         public override VL.Core.IVLObject __With__(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, System.Collections.Generic.IReadOnlyDictionary<string, System.Object> values)
         {
             var state = __self.__Restore<__State>();
-            return __WITH__(__self, state, VL.Core.CompilationHelper.GetValueOrExisting<_CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<System.Boolean>>(values, "__p_DkjoulJwd0cMR3Y6JzRtdJ", ref state.__p_DkbjwtOmt1wLC6W0McJujL), VL.Core.CompilationHelper.GetValueOrExisting<_VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo>(values, "__p_RxPWoNGTjOrQaHryDUMzkB", ref state.__p_RxPWoNGTjOrQaHryDUMzkB), VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Reactive.ForEach<System.Object, VL.Lib.Collections.Spread<System.Byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>>(values, "__p_RkHxain8KaCFBT73VHxH48", ref state.__p_RkRydtk4GdRNFM66DUoL21), VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>>(values, "__p_OCS0h5N2SvRVgD8G2Cqj35", ref state.__p_OCR4x9K8JcCNwG1V4Frt34));
+            return __WITH__(__self, state, VL.Core.CompilationHelper.GetValueOrExisting<_CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<System.Boolean>>(values, "__p_DkjoulJwd0cMR3Y6JzRtdJ", ref state.__p_DkjoulJwd0cMR3Y6JzRtdJ), VL.Core.CompilationHelper.GetValueOrExisting<_VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo>(values, "__p_RxPWoNGTjOrQaHryDUMzkB", ref state.__p_RxPWoNGTjOrQaHryDUMzkB), VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Reactive.ForEach<System.Object, VL.Lib.Collections.Spread<System.Byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>>(values, "__p_RkHxain8KaCFBT73VHxH48", ref state.__p_RkHxain8KaCFBT73VHxH48), VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>>(values, "__p_OCS0h5N2SvRVgD8G2Cqj35", ref state.__p_OCS0h5N2SvRVgD8G2Cqj35));
         }
 
-        PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __WITH__(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, __State __state, _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<System.Boolean> __p_DkbjwtOmt1wLC6W0McJujL, _VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo __p_RxPWoNGTjOrQaHryDUMzkB, VL.Lib.Reactive.ForEach<System.Object, VL.Lib.Collections.Spread<System.Byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_RkRydtk4GdRNFM66DUoL21, VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_OCR4x9K8JcCNwG1V4Frt34)
+        PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __WITH__(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, __State __state, _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<System.Boolean> __p_DkjoulJwd0cMR3Y6JzRtdJ, _VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo __p_RxPWoNGTjOrQaHryDUMzkB, VL.Lib.Reactive.ForEach<System.Object, VL.Lib.Collections.Spread<System.Byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_RkHxain8KaCFBT73VHxH48, VL.Lib.Reactive.HoldLatest<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>> __p_OCS0h5N2SvRVgD8G2Cqj35)
         {
             if (__self.__GetContext__().IsImmutable)
-                __self = __p_DkbjwtOmt1wLC6W0McJujL != __state.__p_DkbjwtOmt1wLC6W0McJujL || __p_RxPWoNGTjOrQaHryDUMzkB != __state.__p_RxPWoNGTjOrQaHryDUMzkB || __p_RkRydtk4GdRNFM66DUoL21 != __state.__p_RkRydtk4GdRNFM66DUoL21 || __p_OCR4x9K8JcCNwG1V4Frt34 != __state.__p_OCR4x9K8JcCNwG1V4Frt34 ? new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(__self, new __State(__state) { __p_DkbjwtOmt1wLC6W0McJujL = __p_DkbjwtOmt1wLC6W0McJujL, __p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB, __p_RkRydtk4GdRNFM66DUoL21 = __p_RkRydtk4GdRNFM66DUoL21, __p_OCR4x9K8JcCNwG1V4Frt34 = __p_OCR4x9K8JcCNwG1V4Frt34 }) : __self;
+                __self = __p_DkjoulJwd0cMR3Y6JzRtdJ != __state.__p_DkjoulJwd0cMR3Y6JzRtdJ || __p_RxPWoNGTjOrQaHryDUMzkB != __state.__p_RxPWoNGTjOrQaHryDUMzkB || __p_RkHxain8KaCFBT73VHxH48 != __state.__p_RkHxain8KaCFBT73VHxH48 || __p_OCS0h5N2SvRVgD8G2Cqj35 != __state.__p_OCS0h5N2SvRVgD8G2Cqj35 ? new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(__self, new __State(__state) { __p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ, __p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB, __p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48, __p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35 }) : __self;
             else
             {
-                __state.__p_DkbjwtOmt1wLC6W0McJujL = __p_DkbjwtOmt1wLC6W0McJujL;
+                __state.__p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ;
                 __state.__p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB;
-                __state.__p_RkRydtk4GdRNFM66DUoL21 = __p_RkRydtk4GdRNFM66DUoL21;
-                __state.__p_OCR4x9K8JcCNwG1V4Frt34 = __p_OCR4x9K8JcCNwG1V4Frt34;
+                __state.__p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48;
+                __state.__p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35;
             }
             return __self;
         }
