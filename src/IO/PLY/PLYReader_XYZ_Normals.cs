@@ -79,31 +79,27 @@ namespace _VL_IO_PLY_.IO.PLY
         
         public override global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gE Update(global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gE __self, global::VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)]bool Reverse_Face_Winding_In, bool Read_In, out global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3> Points_Out, out global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3> Normals_Out, out global::Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out global::VL.Lib.Collections.Spread<int> Faces_Out, out global::VL.Lib.Collections.Spread<string> Comments_Out, out global::VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
         {
-            var c__State = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State>();
+            var __state = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State>();
 			
-            #region Invoke Operation
-            var __p_Opk2jim7WjIRsIQFCmwxFA = c__State.__p_Opk2jim7WjIRsIQFCmwxFA.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out _VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R points, out Stride.Core.Mathematics.BoundingBox bounding_box, out VL.Lib.Collections.Spread<int> faces, out VL.Lib.Collections.Spread<string> comments, out VL.Lib.Collections.Spread<string> object_infos, out bool on_completed);
-            points.Split(out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> p, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> q);
-            Points_Out = p;
-            Normals_Out = q;
-            BoundingBox_Out = bounding_box;
+            var __p_Opk2jim7WjIRsIQFCmwxFA = __state.__p_Opk2jim7WjIRsIQFCmwxFA.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out _VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R vertices, out Stride.Core.Mathematics.BoundingBox boundingBox, out VL.Lib.Collections.Spread<int> faces, out VL.Lib.Collections.Spread<string> comments, out VL.Lib.Collections.Spread<string> objectInfos, out bool onCompleted);
+            vertices.Split(out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> points, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> normals);
+            Points_Out = points;
+            Normals_Out = normals;
+            BoundingBox_Out = boundingBox;
             Faces_Out = faces;
             Comments_Out = comments;
-            Object_Infos_Out = object_infos;
-            On_Completed_Out = on_completed;
-            #endregion
+            Object_Infos_Out = objectInfos;
+            On_Completed_Out = onCompleted;
 			
-            #region Insert Patches
             if (__self.__GetContext__().IsImmutable)
             {
-                if (!object.ReferenceEquals(__p_Opk2jim7WjIRsIQFCmwxFA, c__State.__p_Opk2jim7WjIRsIQFCmwxFA))
-                    __self = new _VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gE(__self, new global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State(c__State) { __p_Opk2jim7WjIRsIQFCmwxFA = __p_Opk2jim7WjIRsIQFCmwxFA });
+                if (!object.ReferenceEquals(__p_Opk2jim7WjIRsIQFCmwxFA, __state.__p_Opk2jim7WjIRsIQFCmwxFA))
+                    __self = new _VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gE(__self, new global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State(__state) { __p_Opk2jim7WjIRsIQFCmwxFA = __p_Opk2jim7WjIRsIQFCmwxFA });
             }
             else
             {
-                c__State.__p_Opk2jim7WjIRsIQFCmwxFA = __p_Opk2jim7WjIRsIQFCmwxFA;
+                __state.__p_Opk2jim7WjIRsIQFCmwxFA = __p_Opk2jim7WjIRsIQFCmwxFA;
             }
-            #endregion patches
 			
             return __self;
         }
@@ -114,10 +110,7 @@ namespace _VL_IO_PLY_.IO.PLY
             var __state = new global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State();
             __self.__State = __state;
             
-            #region Creation
-            var c_Opk2jim7WjIRsIQFCmwxFA = _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "Opk2jim7WjIRsIQFCmwxFA", 427372u));
-            __state.__p_Opk2jim7WjIRsIQFCmwxFA = c_Opk2jim7WjIRsIQFCmwxFA;
-            #endregion
+            __state.__p_Opk2jim7WjIRsIQFCmwxFA = _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "Opk2jim7WjIRsIQFCmwxFA", 427372u));
             
             return __self;
         }
@@ -127,9 +120,7 @@ namespace _VL_IO_PLY_.IO.PLY
             var __state = new global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State();
             __self.__State = __state;
             
-            #region Default
             __state.__p_Opk2jim7WjIRsIQFCmwxFA = _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R>.CreateDefault();
-            #endregion
 			
             return __self;
         }
@@ -138,7 +129,7 @@ namespace _VL_IO_PLY_.IO.PLY
         {
             try
             {
-                var __state = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State>();
+                __self.__Restore<global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State>();
             }
             finally
             {
@@ -162,11 +153,11 @@ namespace _VL_IO_PLY_.IO.PLY
         
         public override global::VL.Core.IVLObject __With__(global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gE __self, global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
-            var c__State = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State>();
+            var __state = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gEProgram_.__State>();
             
             return __WITH__(__self, 
-                            c__State,
-                            VL.Core.CompilationHelper.GetValueOrExisting(values, "__p_Opk2jim7WjIRsIQFCmwxFA", ref c__State.__p_Opk2jim7WjIRsIQFCmwxFA));
+                            __state,
+                            VL.Core.CompilationHelper.GetValueOrExisting(values, "__p_Opk2jim7WjIRsIQFCmwxFA", ref __state.__p_Opk2jim7WjIRsIQFCmwxFA));
         }
     }
 }

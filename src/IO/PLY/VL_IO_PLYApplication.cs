@@ -64,7 +64,7 @@ namespace _VL_IO_PLY_.IO.PLY
         
         public override global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQ Update(global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQ __self)
         {
-            var c__State = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQProgram_.__State>();
+            __self.__Restore<global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQProgram_.__State>();
             
             return __self;
         }
@@ -89,7 +89,7 @@ namespace _VL_IO_PLY_.IO.PLY
         {
             try
             {
-                var __state = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQProgram_.__State>();
+                __self.__Restore<global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQProgram_.__State>();
             }
             finally
             {
@@ -104,9 +104,9 @@ namespace _VL_IO_PLY_.IO.PLY
         
         public override global::VL.Core.IVLObject __With__(global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQ __self, global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
-            var c__State = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQProgram_.__State>();
+            var __state = __self.__Restore<global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQProgram_.__State>();
             
-            return __WITH__(__self, c__State);
+            return __WITH__(__self, __state);
         }
     }
 }
