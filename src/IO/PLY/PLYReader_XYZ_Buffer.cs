@@ -96,8 +96,7 @@ namespace _VL_IO_PLY_.IO.PLY
         public override PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn Update(PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
         {
             var state = __self.__Restore<__State>();
-            var p_HxxIhCwnc9xNxkCRphVbZ4 = state.__p_HxxIhCwnc9xNxkCRphVbZ4.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out var Mesh_Out, out var BoundingBox, out var Faces, out var Comments, out var Object_Infos, out var On_Completed);
-            var _P3G3ze1uxEzLW2KH7Ou8s6 = Mesh_Out;
+            var p_HxxIhCwnc9xNxkCRphVbZ4 = state.__p_HxxIhCwnc9xNxkCRphVbZ4.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out var vertices, out var boundingBox, out var faces, out var comments, out var objectInfos, out var onCompleted);
             const int Offset_In = default;
             const int ElementCount_In = default;
             const bool WriteOnceOnly_In = default;
@@ -105,23 +104,23 @@ namespace _VL_IO_PLY_.IO.PLY
             const bool Append_In = default;
             const bool Clear_In = default;
             const bool Dispose_In = default;
-            var UpdateResource_In = On_Completed;
-            var p_N1e4WRb06VMPRkzAPPcEP4 = state.__p_N1e4WRb06VMPRkzAPPcEP4.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(_P3G3ze1uxEzLW2KH7Ou8s6, Offset_In, ElementCount_In, WriteOnceOnly_In, SetCount_In, Append_In, Clear_In, Dispose_In, UpdateResource_In, out var Buffer_Out, out var __Events__VIX8rLMBk9rMmLt8m31OMB_Out);
-            Vector4_Buffer_Out = Buffer_Out;
-            BoundingBox_Out = BoundingBox;
-            Faces_Out = Faces;
-            Comments_Out = Comments;
-            Object_Infos_Out = Object_Infos;
-            On_Completed_Out = On_Completed;
+            var UpdateResource_In = onCompleted;
+            var p_N1e4WRb06VMPRkzAPPcEP4 = state.__p_N1e4WRb06VMPRkzAPPcEP4.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(vertices, Offset_In, ElementCount_In, WriteOnceOnly_In, SetCount_In, Append_In, Clear_In, Dispose_In, UpdateResource_In, out var buffer, out _);
+            Vector4_Buffer_Out = buffer;
+            BoundingBox_Out = boundingBox;
+            Faces_Out = faces;
+            Comments_Out = comments;
+            Object_Infos_Out = objectInfos;
+            On_Completed_Out = onCompleted;
             if (__self.__GetContext__().IsImmutable
-                && (!object.ReferenceEquals(p_HxxIhCwnc9xNxkCRphVbZ4, state.__p_HxxIhCwnc9xNxkCRphVbZ4) || !object.ReferenceEquals(_P3G3ze1uxEzLW2KH7Ou8s6, state.__slot_P3G3ze1uxEzLW2KH7Ou8s6) || !object.ReferenceEquals(p_N1e4WRb06VMPRkzAPPcEP4, state.__p_N1e4WRb06VMPRkzAPPcEP4)))
-                return new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(__self, new __State(state) { __p_HxxIhCwnc9xNxkCRphVbZ4 = p_HxxIhCwnc9xNxkCRphVbZ4, __slot_P3G3ze1uxEzLW2KH7Ou8s6 = _P3G3ze1uxEzLW2KH7Ou8s6, __p_N1e4WRb06VMPRkzAPPcEP4 = p_N1e4WRb06VMPRkzAPPcEP4 });
+                && (!object.ReferenceEquals(p_HxxIhCwnc9xNxkCRphVbZ4, state.__p_HxxIhCwnc9xNxkCRphVbZ4) || !object.ReferenceEquals(vertices, state.__slot_P3G3ze1uxEzLW2KH7Ou8s6) || !object.ReferenceEquals(p_N1e4WRb06VMPRkzAPPcEP4, state.__p_N1e4WRb06VMPRkzAPPcEP4)))
+                return new PLYReader_XYZ_Buffer_JUZPZHWioSeNxie2qKtixn(__self, new __State(state) { __p_HxxIhCwnc9xNxkCRphVbZ4 = p_HxxIhCwnc9xNxkCRphVbZ4, __slot_P3G3ze1uxEzLW2KH7Ou8s6 = vertices, __p_N1e4WRb06VMPRkzAPPcEP4 = p_N1e4WRb06VMPRkzAPPcEP4 });
             else if (__self.__GetContext__().IsImmutable)
                 return __self;
             else
             {
                 state.__p_HxxIhCwnc9xNxkCRphVbZ4 = p_HxxIhCwnc9xNxkCRphVbZ4;
-                state.__slot_P3G3ze1uxEzLW2KH7Ou8s6 = _P3G3ze1uxEzLW2KH7Ou8s6;
+                state.__slot_P3G3ze1uxEzLW2KH7Ou8s6 = vertices;
                 state.__p_N1e4WRb06VMPRkzAPPcEP4 = p_N1e4WRb06VMPRkzAPPcEP4;
                 return __self;
             }
@@ -154,7 +153,7 @@ namespace _VL_IO_PLY_.IO.PLY
         {
             try
             {
-                var state = __self.__Restore<__State>();
+                __self.__Restore<__State>();
             }
             finally
             {

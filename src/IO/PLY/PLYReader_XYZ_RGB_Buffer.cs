@@ -145,7 +145,7 @@ using _VL_Collections_.Collections.Spread;
         
         public override PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Update(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)] bool Reverse_Face_Winding_In, bool Read_In, out Stride.Graphics.Buffer Vector4_Buffer_Out, out Stride.Graphics.Buffer RGBA_Buffer_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out, out int VertexCount_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Vecto4_3_pos_Out)
         {
-            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State c = __self.__Restore<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State>();
+            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State __state = __self.__Restore<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State>();
             _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R> reader;
             _VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R vertexData;
             Stride.Core.Mathematics.BoundingBox boundingBox;
@@ -153,42 +153,40 @@ using _VL_Collections_.Collections.Spread;
             VL.Lib.Collections.Spread<string> comments;
             VL.Lib.Collections.Spread<string> objectInfos;
             bool completed;
-            reader = c.__p_K8OaFjY8UUADJTxkyjggmG.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out vertexData, out boundingBox, out faces, out comments, out objectInfos, out completed);
+            reader = __state.__p_K8OaFjY8UUADJTxkyjggmG.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(File_Path_In, Reverse_Face_Winding_In, Read_In, out vertexData, out boundingBox, out faces, out comments, out objectInfos, out completed);
             VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4> positions;
             VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4> colors;
             vertexData.Split(out positions, out colors);
-            int positionsIntArg1 = 0;
-            int positionsIntArg2 = 0;
-            bool positionsFlag1 = false;
-            bool positionsFlag2 = false;
-            bool positionsFlag3 = false;
-            bool positionsFlag4 = false;
-            bool positionsFlag5 = false;
+            int positionsOffset = 0;
+            int positionsElementCount = 0;
+            bool positionsWriteOnceOnly = false;
+            bool positionsSetCount = false;
+            bool positionsAppend = false;
+            bool positionsClear = false;
+            bool positionsDispose = false;
             _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> positionsBufferNode;
             Stride.Graphics.Buffer positionsBuffer;
-            bool positionsBufferFlag;
-            positionsBufferNode = c.__p_MkEladv7c54NcfH6zM6u2L.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(positions, positionsIntArg1, positionsIntArg2, positionsFlag1, positionsFlag2, positionsFlag3, positionsFlag4, positionsFlag5, completed, out positionsBuffer, out positionsBufferFlag);
-            int colorsIntArg1 = 0;
-            int colorsIntArg2 = 0;
-            bool colorsFlag1 = false;
-            bool colorsFlag2 = false;
-            bool colorsFlag3 = false;
-            bool colorsFlag4 = false;
-            bool colorsFlag5 = false;
+            bool positionsBufferUpdated;
+            positionsBufferNode = __state.__p_MkEladv7c54NcfH6zM6u2L.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(positions, positionsOffset, positionsElementCount, positionsWriteOnceOnly, positionsSetCount, positionsAppend, positionsClear, positionsDispose, completed, out positionsBuffer, out positionsBufferUpdated);
+            int colorsOffset = 0;
+            int colorsElementCount = 0;
+            bool colorsWriteOnceOnly = false;
+            bool colorsSetCount = false;
+            bool colorsAppend = false;
+            bool colorsClear = false;
+            bool colorsDispose = false;
             _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>> colorsBufferNode;
             Stride.Graphics.Buffer colorsBuffer;
-            bool colorsBufferFlag;
-            colorsBufferNode = c.__p_BtFt1TT1P4OXKUJtYuS51x.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(colors, colorsIntArg1, colorsIntArg2, colorsFlag1, colorsFlag2, colorsFlag3, colorsFlag4, colorsFlag5, completed, out colorsBuffer, out colorsBufferFlag);
+            bool colorsBufferUpdated;
+            colorsBufferNode = __state.__p_BtFt1TT1P4OXKUJtYuS51x.Update<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(colors, colorsOffset, colorsElementCount, colorsWriteOnceOnly, colorsSetCount, colorsAppend, colorsClear, colorsDispose, completed, out colorsBuffer, out colorsBufferUpdated);
             int vertexCount;
             _VL_Collections_.Collections.Spread._Operations_.Count<Stride.Core.Mathematics.Vector4>(positions, out vertexCount);
-            int vertexCountOut = vertexCount;
-            VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<Stride.Core.Mathematics.Vector3> builder = VL.Core.CompilerServices.CollectionBuilders.GetBuilder<Stride.Core.Mathematics.Vector3>(c.__cp_NAIqLv3t6ObMkzFzergvnX, 16);
+            VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<Stride.Core.Mathematics.Vector3> builder = VL.Core.CompilerServices.CollectionBuilders.GetBuilder<Stride.Core.Mathematics.Vector3>(__state.__cp_NAIqLv3t6ObMkzFzergvnX, 16);
             VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> positions3;
             try
             {
-                int index = 0;
                 ReadOnlySpan<Stride.Core.Mathematics.Vector4> span = positions.AsSpan();
-                for (int i = 0; (i < span.Length); i = (i + 1))
+                for (int i = 0; i < span.Length; i++)
                 {
                     Stride.Core.Mathematics.Vector4 vector4 = span[i];
                     float x;
@@ -198,15 +196,12 @@ using _VL_Collections_.Collections.Spread;
                     VL.Lib.Mathematics.Vector4Nodes.Vector(ref vector4, out x, out y, out z, out w);
                     Stride.Core.Mathematics.Vector3 vector3 = new Stride.Core.Mathematics.Vector3(x, y, z);
                     builder.Add(vector3);
-                    index = (index + 1);
                 }
             }
             finally
             {
                 positions3 = builder.Commit();
             }
-            VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> positions3Out;
-            positions3Out = positions3;
             Vector4_Buffer_Out = positionsBuffer;
             RGBA_Buffer_Out = colorsBuffer;
             BoundingBox_Out = boundingBox;
@@ -214,16 +209,16 @@ using _VL_Collections_.Collections.Spread;
             Comments_Out = comments;
             Object_Infos_Out = objectInfos;
             On_Completed_Out = completed;
-            VertexCount_Out = vertexCountOut;
-            Vecto4_3_pos_Out = positions3Out;
-            if ((__self.__GetContext__().IsImmutable))
+            VertexCount_Out = vertexCount;
+            Vecto4_3_pos_Out = positions3;
+            if (__self.__GetContext__().IsImmutable)
             {
-                __self = ((((((reader != c.__p_K8OaFjY8UUADJTxkyjggmG) 
-                            || ((positionsBufferNode != c.__p_MkEladv7c54NcfH6zM6u2L) 
-                            || ((colorsBufferNode != c.__p_BtFt1TT1P4OXKUJtYuS51x) 
-                            || ((vertexCount != c.__slot_OQVSI8ZzNO0LK2enstGBye) 
-                            || ((positions3 != c.__cp_NAIqLv3t6ObMkzFzergvnX) 
-                            || (positions3 != c.__slot_NTwnkqDAeu8LtP5F0iOgAV))))))))) ? new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(__self, new __State(c) {
+                __self = ((((((reader != __state.__p_K8OaFjY8UUADJTxkyjggmG) 
+                            || ((positionsBufferNode != __state.__p_MkEladv7c54NcfH6zM6u2L) 
+                            || ((colorsBufferNode != __state.__p_BtFt1TT1P4OXKUJtYuS51x) 
+                            || ((vertexCount != __state.__slot_OQVSI8ZzNO0LK2enstGBye) 
+                            || ((positions3 != __state.__cp_NAIqLv3t6ObMkzFzergvnX) 
+                            || (positions3 != __state.__slot_NTwnkqDAeu8LtP5F0iOgAV))))))))) ? new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(__self, new __State(__state) {
                             __p_K8OaFjY8UUADJTxkyjggmG = reader, 
                             __p_MkEladv7c54NcfH6zM6u2L = positionsBufferNode, 
                             __p_BtFt1TT1P4OXKUJtYuS51x = colorsBufferNode, 
@@ -233,12 +228,12 @@ using _VL_Collections_.Collections.Spread;
             }
             else
             {
-                c.__p_K8OaFjY8UUADJTxkyjggmG = reader;
-                c.__p_MkEladv7c54NcfH6zM6u2L = positionsBufferNode;
-                c.__p_BtFt1TT1P4OXKUJtYuS51x = colorsBufferNode;
-                c.__slot_OQVSI8ZzNO0LK2enstGBye = vertexCount;
-                c.__cp_NAIqLv3t6ObMkzFzergvnX = positions3;
-                c.__slot_NTwnkqDAeu8LtP5F0iOgAV = positions3;
+                __state.__p_K8OaFjY8UUADJTxkyjggmG = reader;
+                __state.__p_MkEladv7c54NcfH6zM6u2L = positionsBufferNode;
+                __state.__p_BtFt1TT1P4OXKUJtYuS51x = colorsBufferNode;
+                __state.__slot_OQVSI8ZzNO0LK2enstGBye = vertexCount;
+                __state.__cp_NAIqLv3t6ObMkzFzergvnX = positions3;
+                __state.__slot_NTwnkqDAeu8LtP5F0iOgAV = positions3;
             }
             return __self;
         }
@@ -246,30 +241,30 @@ using _VL_Collections_.Collections.Spread;
         public override PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __Create__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State c = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State();
-            __self.__State = c;
+            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State __state = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State();
+            __self.__State = __state;
             _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R> reader = _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "K8OaFjY8UUADJTxkyjggmG", 424617u));
             _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> positionsBufferNode = _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.Create(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "MkEladv7c54NcfH6zM6u2L", 424627u));
             _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>> colorsBufferNode = _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>>.Create(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "BtFt1TT1P4OXKUJtYuS51x", 424638u));
-            c.__slot_OQVSI8ZzNO0LK2enstGBye = 0;
-            c.__slot_NTwnkqDAeu8LtP5F0iOgAV = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
-            c.__cp_NAIqLv3t6ObMkzFzergvnX = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
-            c.__p_K8OaFjY8UUADJTxkyjggmG = reader;
-            c.__p_MkEladv7c54NcfH6zM6u2L = positionsBufferNode;
-            c.__p_BtFt1TT1P4OXKUJtYuS51x = colorsBufferNode;
+            __state.__slot_OQVSI8ZzNO0LK2enstGBye = 0;
+            __state.__slot_NTwnkqDAeu8LtP5F0iOgAV = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
+            __state.__cp_NAIqLv3t6ObMkzFzergvnX = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
+            __state.__p_K8OaFjY8UUADJTxkyjggmG = reader;
+            __state.__p_MkEladv7c54NcfH6zM6u2L = positionsBufferNode;
+            __state.__p_BtFt1TT1P4OXKUJtYuS51x = colorsBufferNode;
             return __self;
         }
         
         public override PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __CreateDefault__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self)
         {
-            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State c = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State();
-            __self.__State = c;
-            c.__slot_OQVSI8ZzNO0LK2enstGBye = 0;
-            c.__slot_NTwnkqDAeu8LtP5F0iOgAV = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
-            c.__cp_NAIqLv3t6ObMkzFzergvnX = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
-            c.__p_K8OaFjY8UUADJTxkyjggmG = _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R>.CreateDefault();
-            c.__p_MkEladv7c54NcfH6zM6u2L = _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.CreateDefault();
-            c.__p_BtFt1TT1P4OXKUJtYuS51x = _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>>.CreateDefault();
+            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State __state = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State();
+            __self.__State = __state;
+            __state.__slot_OQVSI8ZzNO0LK2enstGBye = 0;
+            __state.__slot_NTwnkqDAeu8LtP5F0iOgAV = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
+            __state.__cp_NAIqLv3t6ObMkzFzergvnX = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Core.Mathematics.Vector3>();
+            __state.__p_K8OaFjY8UUADJTxkyjggmG = _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R>.CreateDefault();
+            __state.__p_MkEladv7c54NcfH6zM6u2L = _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>.CreateDefault();
+            __state.__p_BtFt1TT1P4OXKUJtYuS51x = _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>>.CreateDefault();
             return __self;
         }
         
@@ -277,7 +272,7 @@ using _VL_Collections_.Collections.Spread;
         {
             try
             {
-                PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State c = __self.__Restore<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State>();
+                __self.__Restore<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State>();
             }
             finally
             {
@@ -287,7 +282,7 @@ using _VL_Collections_.Collections.Spread;
         
         private PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __WITH__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State __state, int __slot_OQVSI8ZzNO0LK2enstGBye, VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> __slot_NTwnkqDAeu8LtP5F0iOgAV, _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R> __p_K8OaFjY8UUADJTxkyjggmG, _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> __p_MkEladv7c54NcfH6zM6u2L, _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>> __p_BtFt1TT1P4OXKUJtYuS51x, VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> __cp_NAIqLv3t6ObMkzFzergvnX)
         {
-            if ((__self.__GetContext__().IsImmutable))
+            if (__self.__GetContext__().IsImmutable)
             {
                 __self = ((((((__slot_OQVSI8ZzNO0LK2enstGBye != __state.__slot_OQVSI8ZzNO0LK2enstGBye) 
                             || ((__slot_NTwnkqDAeu8LtP5F0iOgAV != __state.__slot_NTwnkqDAeu8LtP5F0iOgAV) 
@@ -316,20 +311,20 @@ using _VL_Collections_.Collections.Spread;
         
         public override VL.Core.IVLObject __With__(PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __self, System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
-            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State c = __self.__Restore<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State>();
+            PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State __state = __self.__Restore<PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5AnProgram_.__State>();
             int vertexCount;
             VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> positions3;
             _VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R> reader;
             _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>> positionsBufferNode;
             _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>> colorsBufferNode;
             VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> cachedPositions3;
-            vertexCount = VL.Core.CompilationHelper.GetValueOrExisting<int>(values, "__slot_OQVSI8ZzNO0LK2enstGBye", ref c.__slot_OQVSI8ZzNO0LK2enstGBye);
-            positions3 = VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3>>(values, "__slot_NTwnkqDAeu8LtP5F0iOgAV", ref c.__slot_NTwnkqDAeu8LtP5F0iOgAV);
-            reader = VL.Core.CompilationHelper.GetValueOrExisting<_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R>>(values, "__p_K8OaFjY8UUADJTxkyjggmG", ref c.__p_K8OaFjY8UUADJTxkyjggmG);
-            positionsBufferNode = VL.Core.CompilationHelper.GetValueOrExisting<_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>>(values, "__p_MkEladv7c54NcfH6zM6u2L", ref c.__p_MkEladv7c54NcfH6zM6u2L);
-            colorsBufferNode = VL.Core.CompilationHelper.GetValueOrExisting<_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>>>(values, "__p_BtFt1TT1P4OXKUJtYuS51x", ref c.__p_BtFt1TT1P4OXKUJtYuS51x);
-            cachedPositions3 = VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3>>(values, "__cp_NAIqLv3t6ObMkzFzergvnX", ref c.__cp_NAIqLv3t6ObMkzFzergvnX);
-            return this.__WITH__(__self, c, vertexCount, positions3, reader, positionsBufferNode, colorsBufferNode, cachedPositions3);
+            vertexCount = VL.Core.CompilationHelper.GetValueOrExisting<int>(values, "__slot_OQVSI8ZzNO0LK2enstGBye", ref __state.__slot_OQVSI8ZzNO0LK2enstGBye);
+            positions3 = VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3>>(values, "__slot_NTwnkqDAeu8LtP5F0iOgAV", ref __state.__slot_NTwnkqDAeu8LtP5F0iOgAV);
+            reader = VL.Core.CompilationHelper.GetValueOrExisting<_VL_IO_PLY_.IO.PLY.Advanced.PLYReader_AfMEED9AI0nOCtA29al9Sa<_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R>>(values, "__p_K8OaFjY8UUADJTxkyjggmG", ref __state.__p_K8OaFjY8UUADJTxkyjggmG);
+            positionsBufferNode = VL.Core.CompilationHelper.GetValueOrExisting<_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector4>>>(values, "__p_MkEladv7c54NcfH6zM6u2L", ref __state.__p_MkEladv7c54NcfH6zM6u2L);
+            colorsBufferNode = VL.Core.CompilationHelper.GetValueOrExisting<_VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_C82b44KM7nmOgoP82JqMWO<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Color4>>>(values, "__p_BtFt1TT1P4OXKUJtYuS51x", ref __state.__p_BtFt1TT1P4OXKUJtYuS51x);
+            cachedPositions3 = VL.Core.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3>>(values, "__cp_NAIqLv3t6ObMkzFzergvnX", ref __state.__cp_NAIqLv3t6ObMkzFzergvnX);
+            return this.__WITH__(__self, __state, vertexCount, positions3, reader, positionsBufferNode, colorsBufferNode, cachedPositions3);
         }
     }
 }
