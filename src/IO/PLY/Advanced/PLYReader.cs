@@ -24,8 +24,8 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
         [VL.Core.CompilerServices.CreateNew]
         public static PLYReader_AfMEED9AI0nOCtA29al9Sa<T> Create<AdM>(VL.Core.NodeContext Node_Context) where AdM : struct, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<Stride.Core.Mathematics.BoundingBox>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<int>>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<T>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>
         {
-            var n = new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(Node_Context, VL.Core.VLObject.NewIdentity());
-            return n.__Create__<AdM>(Node_Context);
+            var instance = new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(Node_Context, VL.Core.VLObject.NewIdentity());
+            return instance.__Create__<AdM>(Node_Context);
         }
 
         public PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __Create__<AdM>(VL.Core.NodeContext Node_Context) where AdM : struct, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<Stride.Core.Mathematics.BoundingBox>, _CoreLibBasics_.Primitive.Advanced.Adaptive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<int>>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveAsciiVertices<T>, _VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>
@@ -41,8 +41,8 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
         [VL.Core.CompilerServices.CreateDefault]
         public static PLYReader_AfMEED9AI0nOCtA29al9Sa<T> CreateDefault()
         {
-            var n = new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
-            return n.__CreateDefault__();
+            var instance = new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
+            return instance.__CreateDefault__();
         }
 
         public PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __CreateDefault__()
@@ -86,44 +86,42 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
         public override PLYReader_AfMEED9AI0nOCtA29al9Sa<T> Update<AdM>(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self, VL.Lib.IO.Path File_Path_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute("False", false)]bool Reverse_Face_Winding_In, bool Read_In, out T Vertices_Out, out Stride.Core.Mathematics.BoundingBox BoundingBox_Out, out VL.Lib.Collections.Spread<int> Faces_Out, out VL.Lib.Collections.Spread<string> Comments_Out, out VL.Lib.Collections.Spread<string> Object_Infos_Out, out bool On_Completed_Out)
         {
             var state = __self.__Restore<__State>();
-            var __p_RxPWoNGTjOrQaHryDUMzkB_Changed = __State.__slot_SkJYK5ps0YeO0FA12kXloo;
-            var __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed = state.__p_DkjoulJwd0cMR3Y6JzRtdJ.Update(Reverse_Face_Winding_In, out var Changed_Out, out var HasChanged_Out);
-            bool __p_RxPWoNGTjOrQaHryDUMzkB_Invalidate = Read_In || Changed_Out || __p_RxPWoNGTjOrQaHryDUMzkB_Changed;
-            var __p_RxPWoNGTjOrQaHryDUMzkB_Updated = state.__p_RxPWoNGTjOrQaHryDUMzkB.Update(File_Path_In, __p_RxPWoNGTjOrQaHryDUMzkB_Invalidate, out var Output_1_Out, out var TotalBytes_Out, out var RaisedMax_1_Out, out var Done_Out);
+            var __p_DkjoulJwd0cMR3Y6JzRtdJ_Updated = state.__p_DkjoulJwd0cMR3Y6JzRtdJ.Update(Reverse_Face_Winding_In, out var windingChanged, out _);
+            bool __p_RxPWoNGTjOrQaHryDUMzkB_Invalidate = Read_In || windingChanged || __State.__slot_SkJYK5ps0YeO0FA12kXloo;
+            var __p_RxPWoNGTjOrQaHryDUMzkB_Updated = state.__p_RxPWoNGTjOrQaHryDUMzkB.Update(File_Path_In, __p_RxPWoNGTjOrQaHryDUMzkB_Invalidate, out var fileContents, out _, out _, out _);
             bool __p_RkHxain8KaCFBT73VHxH48_HasChanged = false;
-            var __fallback___13 = VL.Core.ServiceRegistry.CurrentOrGlobal;
-            _VL_Reactive_.Reactive.ForEach._Operations_.Update_H<object, VL.Lib.Collections.Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(state.__p_RkHxain8KaCFBT73VHxH48, Output_1_Out, __p_RkHxain8KaCFBT73VHxH48_HasChanged, (Func<object>) (() =>
+            var serviceRegistry = VL.Core.ServiceRegistry.CurrentOrGlobal;
+            _VL_Reactive_.Reactive.ForEach._Operations_.Update_H<object, VL.Lib.Collections.Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(state.__p_RkHxain8KaCFBT73VHxH48, fileContents, __p_RkHxain8KaCFBT73VHxH48_HasChanged, () =>
             {
-                using (VL.Core.ServiceRegistry.CurrentSubscription subscription = __fallback___13.MakeCurrentIfNone())
+                using (VL.Core.ServiceRegistry.CurrentSubscription subscription = serviceRegistry.MakeCurrentIfNone())
                     return new __PWBbGi3VICfM9dm5GSxl4V();
-            }), (Func<object, VL.Lib.Collections.Spread<byte>, Tuple<object, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>>) ((object s_16, VL.Lib.Collections.Spread<byte> Input_1_In_17) =>
+            }, (object regionState, VL.Lib.Collections.Spread<byte> bytes) =>
             {
-                T Vertices_1 = default;
-                global::Stride.Core.Mathematics.BoundingBox BoundingBox_1 = default;
-                VL.Lib.Collections.Spread<int> Faces_1 = default;
-                using (VL.Core.ServiceRegistry.CurrentSubscription subscription = __fallback___13.MakeCurrentIfNone())
+                T vertices = default;
+                global::Stride.Core.Mathematics.BoundingBox boundingBox = default;
+                VL.Lib.Collections.Spread<int> faces = default;
+                using (VL.Core.ServiceRegistry.CurrentSubscription subscription = serviceRegistry.MakeCurrentIfNone())
                 {
-                    var __state = CompilationHelper.Restore<__PWBbGi3VICfM9dm5GSxl4V>(s_16, __self.__GetContext__());
-                    _VL_IO_PLY_.IO.PLY.Internal._Operations_.ReadHeader(Input_1_In_17, out string Header_String_Out, out int HeaderLength_Out);
-                    _VL_IO_PLY_.IO.PLY.Internal._Operations_.ParseHeader(Header_String_Out, out bool IsBinary_Out, out VL.Lib.Collections.Spread<string> Comments_1_Out, out VL.Lib.Collections.Spread<string> Object_Infos_1_Out, out _VL_IO_PLY_.IO.PLY.Internal.PLYHeader_R Header_R_Out);
-                    bool IsText_Out = !IsBinary_Out;
-                    _VL_Collections_.Collections.Spread._Operations_.Skip(Input_1_In_17, HeaderLength_Out, out VL.Lib.Collections.Spread<byte> Body_Out);
-                    var Tuple4_6_Updated = _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.CreateDefault<T, global::Stride.Core.Mathematics.BoundingBox, VL.Lib.Collections.Spread<int>, AdM>();
-                    if (IsBinary_Out)
-                        _VL_IO_PLY_.IO.PLY.Internal._Operations_.ParseBinaryBody<T, AdM>(Body_Out, Header_R_Out, Reverse_Face_Winding_In, out Tuple4_6_Updated);
-                    IEnumerable<byte> Body_Bytes = Body_Out;
-                    if (IsText_Out)
+                    var __state = CompilationHelper.Restore<__PWBbGi3VICfM9dm5GSxl4V>(regionState, __self.__GetContext__());
+                    _VL_IO_PLY_.IO.PLY.Internal._Operations_.ReadHeader(bytes, out string headerText, out int headerLength);
+                    _VL_IO_PLY_.IO.PLY.Internal._Operations_.ParseHeader(headerText, out bool isBinary, out VL.Lib.Collections.Spread<string> comments, out VL.Lib.Collections.Spread<string> objectInfos, out _VL_IO_PLY_.IO.PLY.Internal.PLYHeader_R header);
+                    bool isText = !isBinary;
+                    _VL_Collections_.Collections.Spread._Operations_.Skip(bytes, headerLength, out VL.Lib.Collections.Spread<byte> body);
+                    var parsedBody = _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.CreateDefault<T, global::Stride.Core.Mathematics.BoundingBox, VL.Lib.Collections.Spread<int>, AdM>();
+                    if (isBinary)
+                        _VL_IO_PLY_.IO.PLY.Internal._Operations_.ParseBinaryBody<T, AdM>(body, header, Reverse_Face_Winding_In, out parsedBody);
+                    if (isText)
                     {
-                        var Encoding_Out = _CoreLibBasics_.Text.Encodings._Operations_.CreateDefault();
-                        var StringConstruction_8_StringResult_Out = VL.Lib.Primitive.StringExtensions.FromBytes(Body_Bytes, Encoding_Out);
-                        _CoreLibBasics_.Primitive.String._Operations_.SplitToLines(StringConstruction_8_StringResult_Out, false, out VL.Lib.Collections.Spread<string> LinesDivision_2_LinesResult_2_Out);
-                        _VL_IO_PLY_.IO.PLY.Internal._Operations_.ParseAsciiBody<T, AdM>(LinesDivision_2_LinesResult_2_Out, Header_R_Out, Reverse_Face_Winding_In, out Tuple4_6_Updated);
+                        var encoding = _CoreLibBasics_.Text.Encodings._Operations_.CreateDefault();
+                        var text = VL.Lib.Primitive.StringExtensions.FromBytes(body, encoding);
+                        _CoreLibBasics_.Primitive.String._Operations_.SplitToLines(text, false, out VL.Lib.Collections.Spread<string> lines);
+                        _VL_IO_PLY_.IO.PLY.Internal._Operations_.ParseAsciiBody<T, AdM>(lines, header, Reverse_Face_Winding_In, out parsedBody);
                     }
-                    _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.Tuple_Split(Tuple4_6_Updated, ref Vertices_1, ref BoundingBox_1, ref Faces_1);
-                    var __p_PpUrZCW0AY8MPl5mve0h4M_Updated = _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>.Create<AdM>(__self.__GetContext__().CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "PpNsTHY1DE9VIz2yqq9y6X", 424763U), IsText_Out, Comments_1_Out, Object_Infos_1_Out, Vertices_1, BoundingBox_1, Faces_1);
-                    return Tuple.Create<object, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(__state, __p_PpUrZCW0AY8MPl5mve0h4M_Updated);
+                    _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.Tuple_Split(parsedBody, ref vertices, ref boundingBox, ref faces);
+                    var data = _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>.Create<AdM>(__self.__GetContext__().CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "PpNsTHY1DE9VIz2yqq9y6X", 424763U), isText, comments, objectInfos, vertices, boundingBox, faces);
+                    return Tuple.Create<object, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(__state, data);
                 }
-            }), out var __p_RkHxain8KaCFBT73VHxH48_Updated, out var OnOutput_Out);
+            }, out var __p_RkHxain8KaCFBT73VHxH48_Updated, out var OnOutput_Out);
             bool __p_OCS0h5N2SvRVgD8G2Cqj35_HasChanged = false;
             var __p_OCS0h5N2SvRVgD8G2Cqj35_Updated = state.__p_OCS0h5N2SvRVgD8G2Cqj35;
             _VL_Reactive_.Reactive.HoldLatest._Operations_.Update_H<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(state.__p_OCS0h5N2SvRVgD8G2Cqj35, OnOutput_Out, __p_OCS0h5N2SvRVgD8G2Cqj35_HasChanged, ref __p_OCS0h5N2SvRVgD8G2Cqj35_Updated);
@@ -131,18 +129,13 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
             _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T> Data_Out = default;
             bool OnTransition_Out = default;
             _VL_Reactive_.Reactive.HoldLatest._Operations_.GetData_H(__p_OCS0h5N2SvRVgD8G2Cqj35_Updated, ref __p_OCS0h5N2SvRVgD8G2Cqj35_Held, ref Data_Out, ref OnTransition_Out);
-            Data_Out.Split(out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_IsText_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Comments_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Object_Infos_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Vertices_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_BoundingBox_Out, out var __p_PpUrZCW0AY8MPl5mve0h4M_Split_Faces_Out);
-            Vertices_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_Vertices_Out;
-            BoundingBox_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_BoundingBox_Out;
-            Faces_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_Faces_Out;
-            Comments_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_Comments_Out;
-            Object_Infos_Out = __p_PpUrZCW0AY8MPl5mve0h4M_Split_Object_Infos_Out;
+            Data_Out.Split(out _, out Comments_Out, out Object_Infos_Out, out Vertices_Out, out BoundingBox_Out, out Faces_Out);
             On_Completed_Out = OnTransition_Out;
             if (__self.__GetContext__().IsImmutable)
-                __self = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed != state.__p_DkjoulJwd0cMR3Y6JzRtdJ || __p_RxPWoNGTjOrQaHryDUMzkB_Updated != state.__p_RxPWoNGTjOrQaHryDUMzkB || __p_RkHxain8KaCFBT73VHxH48_Updated != state.__p_RkHxain8KaCFBT73VHxH48 || __p_OCS0h5N2SvRVgD8G2Cqj35_Held != state.__p_OCS0h5N2SvRVgD8G2Cqj35 ? new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(__self, new __State(state) { __p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed, __p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Updated, __p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48_Updated, __p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_Held }) : __self;
+                __self = __p_DkjoulJwd0cMR3Y6JzRtdJ_Updated != state.__p_DkjoulJwd0cMR3Y6JzRtdJ || __p_RxPWoNGTjOrQaHryDUMzkB_Updated != state.__p_RxPWoNGTjOrQaHryDUMzkB || __p_RkHxain8KaCFBT73VHxH48_Updated != state.__p_RkHxain8KaCFBT73VHxH48 || __p_OCS0h5N2SvRVgD8G2Cqj35_Held != state.__p_OCS0h5N2SvRVgD8G2Cqj35 ? new PLYReader_AfMEED9AI0nOCtA29al9Sa<T>(__self, new __State(state) { __p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Updated, __p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Updated, __p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48_Updated, __p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_Held }) : __self;
             else
             {
-                state.__p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Changed;
+                state.__p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Updated;
                 state.__p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Updated;
                 state.__p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48_Updated;
                 state.__p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_Held;
@@ -156,13 +149,13 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
             __self.__State = state;
             var __p_RxPWoNGTjOrQaHryDUMzkB_Created = _VL_CoreLib_IO_.IO.FileReader_Reactive_VixxmbVX6AtMbizi7gZULo.Create(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "RxPWoNGTjOrQaHryDUMzkB", 424725U));
             _VL_Reactive_.Reactive.ForEach._Operations_.Create_H<object, VL.Lib.Collections.Spread<byte>, _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "RkHxain8KaCFBT73VHxH48", 424732U), out var __p_RkHxain8KaCFBT73VHxH48_Created);
-            var __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Created = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "DkjoulJwd0cMR3Y6JzRtdJ", 424810U), true);
+            var __p_DkjoulJwd0cMR3Y6JzRtdJ_Created = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<bool>.Create<__AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "DkjoulJwd0cMR3Y6JzRtdJ", 424810U), true);
             var __p_OCS0h5N2SvRVgD8G2Cqj35_Initial = _VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>.CreateDefault<AdM>();
-            _VL_Reactive_.Reactive.HoldLatest._Operations_.Create_H<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "OCS0h5N2SvRVgD8G2Cqj35", 424819U), __p_OCS0h5N2SvRVgD8G2Cqj35_Initial, out var __p_OCS0h5N2SvRVgD8G2Cqj35_HoldLatest_Created);
+            _VL_Reactive_.Reactive.HoldLatest._Operations_.Create_H<_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T>>(Node_Context.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "OCS0h5N2SvRVgD8G2Cqj35", 424819U), __p_OCS0h5N2SvRVgD8G2Cqj35_Initial, out var __p_OCS0h5N2SvRVgD8G2Cqj35_Created);
             state.__p_RxPWoNGTjOrQaHryDUMzkB = __p_RxPWoNGTjOrQaHryDUMzkB_Created;
             state.__p_RkHxain8KaCFBT73VHxH48 = __p_RkHxain8KaCFBT73VHxH48_Created;
-            state.__p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Changed_Created;
-            state.__p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_HoldLatest_Created;
+            state.__p_DkjoulJwd0cMR3Y6JzRtdJ = __p_DkjoulJwd0cMR3Y6JzRtdJ_Created;
+            state.__p_OCS0h5N2SvRVgD8G2Cqj35 = __p_OCS0h5N2SvRVgD8G2Cqj35_Created;
             return __self;
         }
         public override PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __CreateDefault__(PLYReader_AfMEED9AI0nOCtA29al9Sa<T> __self)
