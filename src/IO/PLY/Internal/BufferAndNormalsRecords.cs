@@ -109,12 +109,10 @@ namespace _VL_IO_PLY_
         {
             public override global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R Split(global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R __self, out VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4> Position_Out, out VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Color4> Color_Out)
             {
-                var _state = __self.__Restore<__State>();
-                var __Position_Out_637883763344968874 = _state.Position;
-                var __Color_Out_637883763344969167 = _state.Color;
+                var __state = __self.__Restore<__State>();
                 
-                Position_Out=__Position_Out_637883763344968874;
-                Color_Out=__Color_Out_637883763344969167;
+                Position_Out = __state.Position;
+                Color_Out = __state.Color;
                 
                 return __self;
             }
@@ -122,22 +120,22 @@ namespace _VL_IO_PLY_
             public override global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R __Create__(global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R __self, VL.Core.NodeContext Node_Context, VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4> Position_In, VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Color4> Color_In)
             {
                 System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-                var _state = new __State();
-                __self.__State = _state;
+                var __state = new __State();
+                __self.__State = __state;
                 
-                _state.Position = Position_In;
-                _state.Color = Color_In;
+                __state.Position = Position_In;
+                __state.Color = Color_In;
                 
                 return __self;
             }
             
             public override global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R __CreateDefault__(global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R __self)
             {
-                var _state = new __State();
-                __self.__State = _state;
+                var __state = new __State();
+                __self.__State = __state;
                 
-                _state.Position = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Vector4>();
-                _state.Color = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Color4>();
+                __state.Position = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Vector4>();
+                __state.Color = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Color4>();
                 
                 return __self;
             }
@@ -146,7 +144,7 @@ namespace _VL_IO_PLY_
             {
                 try
                 {
-                    var _state = __self.__Restore<__State>();
+                    __self.__Restore<__State>();
                 }
                 finally
                 {
@@ -166,8 +164,8 @@ namespace _VL_IO_PLY_
             
             public override VL.Core.IVLObject __With__(global::_VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R __self, System.Collections.Generic.IReadOnlyDictionary<string, object> values)
             {
-                var _state = __self.__Restore<__State>();
-                return __WITH__(__self, _state, CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4>>(values, "Position", ref _state.Position), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Color4>>(values, "Color", ref _state.Color));
+                var __state = __self.__Restore<__State>();
+                return __WITH__(__self, __state, CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4>>(values, "Position", ref __state.Position), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Color4>>(values, "Color", ref __state.Color));
             }
             
             [System.Serializable]
@@ -292,12 +290,10 @@ namespace _VL_IO_PLY_
         {
             public override global::_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R Split(global::_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R __self, out VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3> Position_Out, out VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3> Normals_Out)
             {
-                var _state = __self.__Restore<__State>();
-                var __Position_Out_637883765855390580 = _state.Position;
-                var __Normals_Out_637883765855390873 = _state.Normals;
+                var __state = __self.__Restore<__State>();
                 
-                Position_Out=__Position_Out_637883765855390580;
-                Normals_Out=__Normals_Out_637883765855390873;
+                Position_Out = __state.Position;
+                Normals_Out = __state.Normals;
                 
                 return __self;
             }
@@ -305,22 +301,22 @@ namespace _VL_IO_PLY_
             public override global::_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R __Create__(global::_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R __self, VL.Core.NodeContext Node_Context, VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3> Position_In, VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3> Normals_In)
             {
                 System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-                var _state = new __State();
-                __self.__State = _state;
+                var __state = new __State();
+                __self.__State = __state;
                 
-                _state.Position = Position_In;
-                _state.Normals = Normals_In;
+                __state.Position = Position_In;
+                __state.Normals = Normals_In;
                 
                 return __self;
             }
             
             public override global::_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R __CreateDefault__(global::_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R __self)
             {
-                var _state = new __State();
-                __self.__State = _state;
+                var __state = new __State();
+                __self.__State = __state;
                 
-                _state.Position = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Vector3>();
-                _state.Normals = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Vector3>();
+                __state.Position = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Vector3>();
+                __state.Normals = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Core.Mathematics.Vector3>();
                 
                 return __self;
             }
@@ -329,7 +325,7 @@ namespace _VL_IO_PLY_
             {
                 try
                 {
-                    var _state = __self.__Restore<__State>();
+                    __self.__Restore<__State>();
                 }
                 finally
                 {
@@ -349,8 +345,8 @@ namespace _VL_IO_PLY_
             
             public override VL.Core.IVLObject __With__(global::_VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R __self, System.Collections.Generic.IReadOnlyDictionary<string, object> values)
             {
-                var _state = __self.__Restore<__State>();
-                return __WITH__(__self, _state, CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3>>(values, "Position", ref _state.Position), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3>>(values, "Normals", ref _state.Normals));
+                var __state = __self.__Restore<__State>();
+                return __WITH__(__self, __state, CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3>>(values, "Position", ref __state.Position), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector3>>(values, "Normals", ref __state.Normals));
             }
             
             [System.Serializable]

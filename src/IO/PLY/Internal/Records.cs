@@ -82,44 +82,38 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
     {
         public override PLYHeader_R Split(PLYHeader_R __self, out bool Is_BigEndian_Out, out int Vertex_Count_Out, out Spread<String> Vertex_Element_Types_Out, out int Vertex_Byte_Count_Out, out int Face_Count_Out, out int Face_Index_Byte_Count_Out)
         {
-            var state = __self.__Restore<__State>();
-            var isBigEndian = state.Is_BigEndian;
-            var vertexCount = state.Vertex_Count;
-            var vertexElementTypes = state.Vertex_Element_Types;
-            var vertexByteCount = state.Vertex_Byte_Count;
-            var faceCount = state.Face_Count;
-            var faceIndexByteCount = state.Face_Index_Byte_Count;
-            Is_BigEndian_Out = isBigEndian;
-            Vertex_Count_Out = vertexCount;
-            Vertex_Element_Types_Out = vertexElementTypes;
-            Vertex_Byte_Count_Out = vertexByteCount;
-            Face_Count_Out = faceCount;
-            Face_Index_Byte_Count_Out = faceIndexByteCount;
+            var __state = __self.__Restore<__State>();
+            Is_BigEndian_Out = __state.Is_BigEndian;
+            Vertex_Count_Out = __state.Vertex_Count;
+            Vertex_Element_Types_Out = __state.Vertex_Element_Types;
+            Vertex_Byte_Count_Out = __state.Vertex_Byte_Count;
+            Face_Count_Out = __state.Face_Count;
+            Face_Index_Byte_Count_Out = __state.Face_Index_Byte_Count;
             return __self;
         }
         public override PLYHeader_R __Create__(PLYHeader_R __self, NodeContext Node_Context, bool Is_BigEndian_In, int Vertex_Count_In, Spread<String> Vertex_Element_Types_In, int Vertex_Byte_Count_In, int Face_Count_In, int Face_Index_Byte_Count_In)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var __state__ = new __State();
-            __self.__State = __state__;
-            __state__.Is_BigEndian = Is_BigEndian_In;
-            __state__.Vertex_Element_Types = Vertex_Element_Types_In;
-            __state__.Vertex_Byte_Count = Vertex_Byte_Count_In;
-            __state__.Face_Index_Byte_Count = Face_Index_Byte_Count_In;
-            __state__.Vertex_Count = Vertex_Count_In;
-            __state__.Face_Count = Face_Count_In;
+            var __state = new __State();
+            __self.__State = __state;
+            __state.Is_BigEndian = Is_BigEndian_In;
+            __state.Vertex_Element_Types = Vertex_Element_Types_In;
+            __state.Vertex_Byte_Count = Vertex_Byte_Count_In;
+            __state.Face_Index_Byte_Count = Face_Index_Byte_Count_In;
+            __state.Vertex_Count = Vertex_Count_In;
+            __state.Face_Count = Face_Count_In;
             return __self;
         }
         public override PLYHeader_R __CreateDefault__(PLYHeader_R __self)
         {
-            var __state__ = new __State();
-            __self.__State = __state__;
-            __state__.Is_BigEndian = false;
-            __state__.Vertex_Element_Types = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<String>();
-            __state__.Vertex_Byte_Count = 0;
-            __state__.Face_Index_Byte_Count = 0;
-            __state__.Vertex_Count = 0;
-            __state__.Face_Count = 0;
+            var __state = new __State();
+            __self.__State = __state;
+            __state.Is_BigEndian = false;
+            __state.Vertex_Element_Types = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<String>();
+            __state.Vertex_Byte_Count = 0;
+            __state.Face_Index_Byte_Count = 0;
+            __state.Vertex_Count = 0;
+            __state.Face_Count = 0;
             return __self;
         }
         public override void Dispose(PLYHeader_R __self)
@@ -153,15 +147,15 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         }
         public override IVLObject __With__(PLYHeader_R __self, IReadOnlyDictionary<String, object> values)
         {
-            var __state__ = __self.__Restore<__State>();
+            var __state = __self.__Restore<__State>();
             return __WITH__(__self, 
-                            __state__, 
-                            CompilationHelper.GetValueOrExisting(values, "Is_BigEndian", ref __state__.Is_BigEndian), 
-                            CompilationHelper.GetValueOrExisting(values, "Vertex_Count", ref __state__.Vertex_Count), 
-                            CompilationHelper.GetValueOrExisting(values, "Vertex_Byte_Count", ref __state__.Vertex_Byte_Count), 
-                            CompilationHelper.GetValueOrExisting(values, "Face_Index_Byte_Count", ref __state__.Face_Index_Byte_Count), 
-                            CompilationHelper.GetValueOrExisting(values, "Face_Count", ref __state__.Face_Count), 
-                            CompilationHelper.GetValueOrExisting(values, "Vertex_Element_Types", ref __state__.Vertex_Element_Types));
+                            __state, 
+                            CompilationHelper.GetValueOrExisting(values, "Is_BigEndian", ref __state.Is_BigEndian), 
+                            CompilationHelper.GetValueOrExisting(values, "Vertex_Count", ref __state.Vertex_Count), 
+                            CompilationHelper.GetValueOrExisting(values, "Vertex_Byte_Count", ref __state.Vertex_Byte_Count), 
+                            CompilationHelper.GetValueOrExisting(values, "Face_Index_Byte_Count", ref __state.Face_Index_Byte_Count), 
+                            CompilationHelper.GetValueOrExisting(values, "Face_Count", ref __state.Face_Count), 
+                            CompilationHelper.GetValueOrExisting(values, "Vertex_Element_Types", ref __state.Vertex_Element_Types));
         }
         public PLYHeader_RProgram_()
         {
@@ -283,28 +277,26 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
     {
         public override V3P_RGB_R Split(V3P_RGB_R __self, out Spread<Vector3> Position_Out, out Spread<Color4> Color_Out)
         {
-            var state = __self.__Restore<__State>();
-            var position = state.Position;
-            var color = state.Color;
-            Position_Out = position;
-            Color_Out = color;
+            var __state = __self.__Restore<__State>();
+            Position_Out = __state.Position;
+            Color_Out = __state.Color;
             return __self;
         }
         public override V3P_RGB_R __Create__(V3P_RGB_R __self, NodeContext Node_Context, Spread<Vector3> Position_In, Spread<Color4> Color_In)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var __state__ = new __State();
-            __self.__State = __state__;
-            __state__.Position = Position_In;
-            __state__.Color = Color_In;
+            var __state = new __State();
+            __self.__State = __state;
+            __state.Position = Position_In;
+            __state.Color = Color_In;
             return __self;
         }
         public override V3P_RGB_R __CreateDefault__(V3P_RGB_R __self)
         {
-            var __state__ = new __State();
-            __self.__State = __state__;
-            __state__.Position = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Vector3>();
-            __state__.Color = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Color4>();
+            var __state = new __State();
+            __self.__State = __state;
+            __state.Position = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Vector3>();
+            __state.Color = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Color4>();
             return __self;
         }
         public override void Dispose(V3P_RGB_R __self)
@@ -330,11 +322,11 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         }
         public override IVLObject __With__(V3P_RGB_R __self, IReadOnlyDictionary<String, object> values)
         {
-            var __state__ = __self.__Restore<__State>();
+            var __state = __self.__Restore<__State>();
             return __WITH__(__self, 
-                            __state__, 
-                            CompilationHelper.GetValueOrExisting(values, "Position", ref __state__.Position), 
-                            CompilationHelper.GetValueOrExisting(values, "Color", ref __state__.Color));
+                            __state, 
+                            CompilationHelper.GetValueOrExisting(values, "Position", ref __state.Position), 
+                            CompilationHelper.GetValueOrExisting(values, "Color", ref __state.Color));
         }
         public V3P_RGB_RProgram_()
         {
@@ -429,50 +421,41 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
     {
         public override PLYData_R<T> Split(PLYData_R<T> __self, out bool Is_Ascii_Out, out Spread<string> Comments_Out, out Spread<string> Object_Infos_Out, out T Vertices_Out, out BoundingBox BoundingBox_Out, out Spread<int> Faces_Out)
         {
-            var state = __self.__Restore<__State>();
-            var isAscii = state.Is_Ascii;
-            var comments = state.Comments;
-            var objectInfos = state.Object_Infos;
-            var vertices = state.Vertices;
-            var boundingBox = state.BoundingBox;
-            var faces = state.Faces;
-            Is_Ascii_Out = isAscii;
-            Comments_Out = comments;
-            Object_Infos_Out = objectInfos;
-            Vertices_Out = vertices;
-            BoundingBox_Out = boundingBox;
-            Faces_Out = faces;
+            var __state = __self.__Restore<__State>();
+            Is_Ascii_Out = __state.Is_Ascii;
+            Comments_Out = __state.Comments;
+            Object_Infos_Out = __state.Object_Infos;
+            Vertices_Out = __state.Vertices;
+            BoundingBox_Out = __state.BoundingBox;
+            Faces_Out = __state.Faces;
             return __self;
         }
         public override PLYData_R<T> __Create__<AdM>(PLYData_R<T> __self, NodeContext Node_Context, bool Is_Ascii_In, Spread<string> Comments_In, Spread<string> Object_Infos_In, T Vertices_In, BoundingBox BoundingBox_In, Spread<int> Faces_In)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var adaptiveMethods__ = default(AdM);
-            var __state__ = new __State();
-            __self.__State = __state__;
-            T Vertices_Default__;
-            adaptiveMethods__.CreateDefault(out Vertices_Default__);
-            __state__.Is_Ascii = Is_Ascii_In;
-            __state__.Faces = Faces_In;
-            __state__.Vertices = Vertices_In;
-            __state__.Comments = Comments_In;
-            __state__.BoundingBox = BoundingBox_In;
-            __state__.Object_Infos = Object_Infos_In;
+            var __state = new __State();
+            __self.__State = __state;
+            __state.Is_Ascii = Is_Ascii_In;
+            __state.Faces = Faces_In;
+            __state.Vertices = Vertices_In;
+            __state.Comments = Comments_In;
+            __state.BoundingBox = BoundingBox_In;
+            __state.Object_Infos = Object_Infos_In;
             return __self;
         }
         public override PLYData_R<T> __CreateDefault__<AdM>(PLYData_R<T> __self)
         {
             var adaptiveMethods__ = default(AdM);
-            var __state__ = new __State();
-            __self.__State = __state__;
+            var __state = new __State();
+            __self.__State = __state;
             T Vertices_Default__;
             adaptiveMethods__.CreateDefault(out Vertices_Default__);
-            __state__.Is_Ascii = false;
-            __state__.Faces = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
-            __state__.Vertices = Vertices_Default__;
-            __state__.Comments = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
-            __state__.BoundingBox = default(BoundingBox);
-            __state__.Object_Infos = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
+            __state.Is_Ascii = false;
+            __state.Faces = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
+            __state.Vertices = Vertices_Default__;
+            __state.Comments = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
+            __state.BoundingBox = default(BoundingBox);
+            __state.Object_Infos = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
             return __self;
         }
         public override void Dispose(PLYData_R<T> __self)
@@ -506,15 +489,15 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         }
         public override IVLObject __With__(PLYData_R<T> __self, IReadOnlyDictionary<String, object> values)
         {
-            var __state__ = __self.__Restore<__State>();
+            var __state = __self.__Restore<__State>();
             return __WITH__(__self, 
-                            __state__, 
-                            CompilationHelper.GetValueOrExisting(values, "Is_Ascii", ref __state__.Is_Ascii), 
-                            CompilationHelper.GetValueOrExisting(values, "Faces", ref __state__.Faces), 
-                            CompilationHelper.GetValueOrExisting(values, "Vertices", ref __state__.Vertices), 
-                            CompilationHelper.GetValueOrExisting(values, "Comments", ref __state__.Comments), 
-                            CompilationHelper.GetValueOrExisting(values, "BoundingBox", ref __state__.BoundingBox), 
-                            CompilationHelper.GetValueOrExisting(values, "Object_Infos", ref __state__.Object_Infos));
+                            __state, 
+                            CompilationHelper.GetValueOrExisting(values, "Is_Ascii", ref __state.Is_Ascii), 
+                            CompilationHelper.GetValueOrExisting(values, "Faces", ref __state.Faces), 
+                            CompilationHelper.GetValueOrExisting(values, "Vertices", ref __state.Vertices), 
+                            CompilationHelper.GetValueOrExisting(values, "Comments", ref __state.Comments), 
+                            CompilationHelper.GetValueOrExisting(values, "BoundingBox", ref __state.BoundingBox), 
+                            CompilationHelper.GetValueOrExisting(values, "Object_Infos", ref __state.Object_Infos));
         }
         public PLYData_RProgram_()
         {
