@@ -25,7 +25,7 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector3> subject;
+            Spread<Vector3> vertices;
             var builder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             try
             {
@@ -40,13 +40,13 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             }
             finally
             {
-                subject = builder.Commit(); // gather immutable result
+                vertices = builder.Commit(); // gather immutable result
             }
-            MutableArrayNodes.FromSequence(subject, out Vector3[] bounds_In); // convert to array for bounding box creation
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box); // create bounding box
+            MutableArrayNodes.FromSequence(vertices, out Vector3[] points); // convert to array for bounding box creation
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox); // create bounding box
 
-            Output_Out = subject;
-            Bounding_Box_Out = bounding_Box;
+            Output_Out = vertices;
+            Bounding_Box_Out = boundingBox;
         }
 
         public static void AsciiVertices_V3P_RGB
@@ -65,17 +65,15 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
                 // For ascii, read all vertices as xyz lines
                 foreach (var item in Input_In)
                 {
-                    float conversionValueIn = AsciiV3PRgbChannelRange;
-
                     // Colour
 
                     SpreadNodes.GetSlice(item, 0f, 3, out float r);
                     SpreadNodes.GetSlice(item, 0f, 4, out float g);
-                    float green = g / conversionValueIn;
-                    float red = r / conversionValueIn;
+                    float green = g / AsciiV3PRgbChannelRange;
+                    float red = r / AsciiV3PRgbChannelRange;
 
                     SpreadNodes.GetSlice(item, 0f, 5, out float b);
-                    float blue = b / conversionValueIn;
+                    float blue = b / AsciiV3PRgbChannelRange;
 
                     var colour = Join(red, green, blue, 1f);
 
@@ -98,14 +96,13 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             }
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(vertices, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(vertices, out Vector3[] points);
 
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            var output = Internal.V3P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "JnncF5iXKAEWm7ZY7OSNfO", 424965u), vertices, colours);
-            Output_Out = output;
-            Bounding_Box_Out = bounding_Box;
+            Output_Out = Internal.V3P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "JnncF5iXKAEWm7ZY7OSNfO", 424965u), vertices, colours);
+            Bounding_Box_Out = boundingBox;
         }
 
 
@@ -121,35 +118,34 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector3> subject;
+            Spread<Vector3> vertices;
 
             // Preparation
-            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string a);
-            bool isFloat32 = a == BinaryV3PFloatType;
+            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string firstType);
+            bool isFloat32 = firstType == BinaryV3PFloatType;
             
             var builder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             try
             {
                 for (int i = 0; i < Count_In; i++)
                 {
-                    int index = i;
-                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, index, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 point3D, out int byteOffset);
+                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, i, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 point3D, out _);
                     builder.Add(point3D);
                 }
             }
             finally
             {
                 // gather immutable result
-                subject = builder.Commit();
+                vertices = builder.Commit();
             }
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(subject, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(vertices, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            Output_Out = subject;
-            Bounding_Box_Out = bounding_Box;
+            Output_Out = vertices;
+            Bounding_Box_Out = boundingBox;
         }
 
         public static void BinaryVertices_V3P_RGB
@@ -164,13 +160,11 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector3> subject; Spread<Color4> secondary;
+            Spread<Vector3> vertices; Spread<Color4> colours;
 
             // Preparation
-            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string a);
-            bool isFloat32 = a == BinaryV3PRgbFloatType;
-            
-            float conversionValueIn = BinaryV3PRgbChannelRange;
+            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string firstType);
+            bool isFloat32 = firstType == BinaryV3PRgbFloatType;
 
             var vertexBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             var colourBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Color4>(), 16);
@@ -178,16 +172,15 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             {
                 for (int i = 0; i < Count_In; i++)
                 {
-                    int index = i;
-                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, index, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 vertex, out var byteOffset);
+                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, i, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 vertex, out var byteOffset);
 
                     // Colour
                     SpreadNodes.GetItem(Input_In, byteOffset, out byte rByte);
-                    var r = rByte / conversionValueIn;
+                    var r = rByte / BinaryV3PRgbChannelRange;
                     SpreadNodes.GetItem(Input_In, byteOffset.Inc(), out byte gByte);
-                    var g = gByte / conversionValueIn;
+                    var g = gByte / BinaryV3PRgbChannelRange;
                     SpreadNodes.GetItem(Input_In, byteOffset.Inc().Inc(), out byte bByte);
-                    var b = bByte / conversionValueIn;
+                    var b = bByte / BinaryV3PRgbChannelRange;
                     var colour = Join(r, g, b, 1f);
 
                     vertexBuilder.Add(vertex);
@@ -197,19 +190,18 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             finally
             {
                 // gather immutable result
-                subject = vertexBuilder.Commit();
-                secondary = colourBuilder.Commit();
+                vertices = vertexBuilder.Commit();
+                colours = colourBuilder.Commit();
             }
             
-            var output = Internal.V3P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "L90qvVch8qEWsHNzme0c1J", 425230u), subject, secondary);
+            Output_Out = Internal.V3P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "L90qvVch8qEWsHNzme0c1J", 425230u), vertices, colours);
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(subject, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(vertices, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            Output_Out = output;
-            Bounding_Box_Out = bounding_Box;
+            Bounding_Box_Out = boundingBox;
         }
 
         public static void BinaryVertex_V3
@@ -226,42 +218,40 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
         )
         {
             // index it, adding an offset to begin by header info
-            var byte_Offset_Index = Index_In * Byte_Count_In + Offset_In;
-            int four = Float32ByteCount;
+            var firstByte = Index_In * Byte_Count_In + Offset_In;
 
-            Spread<byte> rgbIndex;
-            bool convertBigEndian;
+            Spread<byte> float64Input;
+            bool float64BigEndian;
             Vector3 point3D;
-            int index1;
+            int byteOffset;
 
             if (Is_Float32_In)
             {
-                float x = ToFloat32(Input_In, byte_Offset_Index, Input_Is_Big_Endian_In);
-                float y = ToFloat32(Input_In, byte_Offset_Index + four, Input_Is_Big_Endian_In);
-                float z = ToFloat32(Input_In, byte_Offset_Index + four + four, Input_Is_Big_Endian_In);
-                index1 = byte_Offset_Index + four + four + four;
+                float x = ToFloat32(Input_In, firstByte, Input_Is_Big_Endian_In);
+                float y = ToFloat32(Input_In, firstByte + Float32ByteCount, Input_Is_Big_Endian_In);
+                float z = ToFloat32(Input_In, firstByte + Float32ByteCount + Float32ByteCount, Input_Is_Big_Endian_In);
+                byteOffset = firstByte + Float32ByteCount + Float32ByteCount + Float32ByteCount;
                 point3D = new Vector3(x, y, z);
                 
-                rgbIndex = SpreadNodes.CreateDefault<byte>();
-                convertBigEndian = false;
+                float64Input = SpreadNodes.CreateDefault<byte>();
+                float64BigEndian = false;
             }
             else
             {
-                rgbIndex = Input_In;
-                convertBigEndian = Input_Is_Big_Endian_In;
+                float64Input = Input_In;
+                float64BigEndian = Input_Is_Big_Endian_In;
                 point3D = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
-                index1 = byte_Offset_Index;
+                byteOffset = firstByte;
             }
             
-            int eight = Float64ByteCount;
             // for when doubles are used
             if (!Is_Float32_In)
             {
                 // Looks like Ply pushes double as 64bit values
-                double x = ToFloat64(rgbIndex, index1, convertBigEndian);
-                double y = ToFloat64(rgbIndex, index1 + eight, convertBigEndian);
-                double z = ToFloat64(rgbIndex, index1 + eight + eight, convertBigEndian);
-                index1 = index1 + eight + eight + eight;
+                double x = ToFloat64(float64Input, byteOffset, float64BigEndian);
+                double y = ToFloat64(float64Input, byteOffset + Float64ByteCount, float64BigEndian);
+                double z = ToFloat64(float64Input, byteOffset + Float64ByteCount + Float64ByteCount, float64BigEndian);
+                byteOffset = byteOffset + Float64ByteCount + Float64ByteCount + Float64ByteCount;
 
                 // If using doubles, convert to float
                 float xFloat = ToFloat32(x);
@@ -271,7 +261,7 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             }
 
             Output_Out = point3D;
-            Byte_Offset_Out = index1;
+            Byte_Offset_Out = byteOffset;
         }
 
 
@@ -284,9 +274,9 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector4> subject; Spread<Vector3> colour;
+            Spread<Vector4> vertices; Spread<Vector3> positions;
             var builder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector4>(), 16);
-            var colourBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
+            var positionBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             try
             {
                 // For ascii, read all vertices as xyz lines
@@ -298,23 +288,23 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
                     Vector3 v3 = new Vector3(x, y, z);
                     var v4 = ToVector4(ref v3, 1f);
                     builder.Add(v4);
-                    colourBuilder.Add(v3);
+                    positionBuilder.Add(v3);
                 }
             }
             finally
             {
                 // gather immutable result
-                subject = builder.Commit();
-                colour = colourBuilder.Commit();
+                vertices = builder.Commit();
+                positions = positionBuilder.Commit();
             }
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(colour, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(positions, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            Output_Out = subject;
-            Bounding_Box_Out = bounding_Box;
+            Output_Out = vertices;
+            Bounding_Box_Out = boundingBox;
         }
 
         public static void AsciiVertices_V4P_RGB
@@ -324,7 +314,7 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector4> subject; Spread<Vector3> vertices; Spread<Color4> colours;
+            Spread<Vector4> vertices; Spread<Vector3> positions; Spread<Color4> colours;
             var vertexBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector4>(), 16);
             var positionBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             var colourBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Color4>(), 16);
@@ -333,17 +323,15 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
                 // For ascii, read all vertices as xyz lines
                 foreach (var item in Input_In)
                 {
-                    float conversionValueIn = AsciiV4PRgbChannelRange;
-
                     // Colour
 
                     SpreadNodes.GetSlice(item, 0f, 3, out float r);
                     SpreadNodes.GetSlice(item, 0f, 4, out float g);
-                    var green = g / conversionValueIn;
-                    var red = r / conversionValueIn;
+                    var green = g / AsciiV4PRgbChannelRange;
+                    var red = r / AsciiV4PRgbChannelRange;
 
                     SpreadNodes.GetSlice(item, 0f, 5, out float b);
-                    var blue = b / conversionValueIn;
+                    var blue = b / AsciiV4PRgbChannelRange;
                     
                     var colour = Join(red, green, blue, 1f);
 
@@ -363,21 +351,20 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             finally
             {
                 // gather immutable results
-                subject = vertexBuilder.Commit();
-                vertices = positionBuilder.Commit();
+                vertices = vertexBuilder.Commit();
+                positions = positionBuilder.Commit();
                 colours = colourBuilder.Commit();
             }
 
-            var output = _VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "LpiTdSwZVGQL0RGBLas1tE", 425550u), subject, colours);
+            Output_Out = _VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "LpiTdSwZVGQL0RGBLas1tE", 425550u), vertices, colours);
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(vertices, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(positions, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
 
-            Output_Out = output;
-            Bounding_Box_Out = bounding_Box;
+            Bounding_Box_Out = boundingBox;
         }
 
 
@@ -393,40 +380,39 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector4> subject; Spread<Vector3> vertices;
+            Spread<Vector4> vertices; Spread<Vector3> positions;
 
             // Preparation
-            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string a);
-            bool isFloat32 = a == BinaryV4PFloatType;
+            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string firstType);
+            bool isFloat32 = firstType == BinaryV4PFloatType;
             
             var vertexBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector4>(), 16);
-            var colourBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
+            var positionBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             try
             {
                 for (int i = 0; i < Count_In; i++)
                 {
-                    int index = i;
-                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, index, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 point3D, out var byteOffset);
+                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, i, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 point3D, out _);
                     var v4 = ToVector4(ref point3D, 1f);
                     vertexBuilder.Add(v4);
 
-                    colourBuilder.Add(point3D);
+                    positionBuilder.Add(point3D);
                 }
             }
             finally
             {
                 // gather immutable result
-                subject = vertexBuilder.Commit();
-                vertices = colourBuilder.Commit();
+                vertices = vertexBuilder.Commit();
+                positions = positionBuilder.Commit();
             }
             
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(vertices, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(positions, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            Output_Out = subject;
-            Bounding_Box_Out = bounding_Box;
+            Output_Out = vertices;
+            Bounding_Box_Out = boundingBox;
         }
 
         public static void BinaryVertices_V4P_RGB
@@ -441,56 +427,52 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector4> vertex3D; Spread<Vector3> vertex; Spread<Color4> colour;
+            Spread<Vector4> vertices; Spread<Vector3> positions; Spread<Color4> colours;
 
             // Preparation
-            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string a);
-            bool isFloat32 = a == BinaryV4PRgbFloatType;
-            
-            float conversionValueIn = BinaryV4PRgbChannelRange;
+            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string firstType);
+            bool isFloat32 = firstType == BinaryV4PRgbFloatType;
 
-            var vertex3DBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector4>(), 16);
-            var vertexBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
+            var vertexBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector4>(), 16);
+            var positionBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             var colourBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Color4>(), 16);
             try
             {
                 for (int i = 0; i < Count_In; i++)
                 {
-                    int index = i;
-                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, index, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 point3D, out var byteOffset);
+                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, i, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 point3D, out var byteOffset);
                     var v4 = ToVector4(ref point3D, 1f);
 
                     // Colour
                     SpreadNodes.GetItem(Input_In, byteOffset, out byte rByte);
-                    var r = rByte / conversionValueIn;
+                    var r = rByte / BinaryV4PRgbChannelRange;
                     SpreadNodes.GetItem(Input_In, byteOffset.Inc(), out byte gByte);
-                    var g = gByte / conversionValueIn;
+                    var g = gByte / BinaryV4PRgbChannelRange;
                     SpreadNodes.GetItem(Input_In, byteOffset.Inc().Inc(), out byte bByte);
-                    var b = bByte / conversionValueIn;
-                    var colours = Join(r, g, b, 1f);
+                    var b = bByte / BinaryV4PRgbChannelRange;
+                    var colour = Join(r, g, b, 1f);
 
-                    vertex3DBuilder.Add(v4);
-                    vertexBuilder.Add(point3D);
-                    colourBuilder.Add(colours);
+                    vertexBuilder.Add(v4);
+                    positionBuilder.Add(point3D);
+                    colourBuilder.Add(colour);
                 }
             }
             finally
             {
                 // gather immutable result
-                vertex3D = vertex3DBuilder.Commit();
-                vertex = vertexBuilder.Commit();
-                colour = colourBuilder.Commit();
+                vertices = vertexBuilder.Commit();
+                positions = positionBuilder.Commit();
+                colours = colourBuilder.Commit();
             }
             
-            var output = _VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "Mg8Ktod3vbAFA0izZuaBYY", 425834u), vertex3D, colour);
+            Output_Out = _VL_IO_PLY_.IO.PLY.Internal.V4P_RGB_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "Mg8Ktod3vbAFA0izZuaBYY", 425834u), vertices, colours);
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(vertex, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(positions, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            Output_Out = output;
-            Bounding_Box_Out = bounding_Box;
+            Bounding_Box_Out = boundingBox;
         }
 
 
@@ -506,13 +488,13 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector3> position; Spread<Vector3> normal;
+            Spread<Vector3> positions; Spread<Vector3> normals;
 
             // Preparation
-            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string a);
-            bool isFloat32 = a == BinaryV3PV3NPositionFloatType;
-            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 3, out string c);
-            bool isFloat32_2 = c == BinaryV3PV3NNormalFloatType;
+            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 0, out string positionType);
+            bool isFloat32 = positionType == BinaryV3PV3NPositionFloatType;
+            SpreadNodes.GetSlice(Vertex_Element_Types_In, "", 3, out string normalType);
+            bool normalIsFloat32 = normalType == BinaryV3PV3NNormalFloatType;
 
             var positionBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             var normalBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
@@ -520,30 +502,28 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             {
                 for (int i = 0; i < Count_In; i++)
                 {
-                    int index = i;
-                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, index, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 v3, out var byteOffset);
-                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, 0, 1, byteOffset, isFloat32_2, out Vector3 n3, out var byteOffset2);
+                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, i, Vertex_Byte_Count_In, 0, isFloat32, out Vector3 position, out var byteOffset);
+                    BinaryVertex_V3(Input_In, Input_Is_Big_Endian_In, 0, 1, byteOffset, normalIsFloat32, out Vector3 normal, out _);
                     
-                    positionBuilder.Add(v3);
-                    normalBuilder.Add(n3);
+                    positionBuilder.Add(position);
+                    normalBuilder.Add(normal);
                 }
             }
             finally
             {
                 // gather immutable results
-                position = positionBuilder.Commit();
-                normal = normalBuilder.Commit();
+                positions = positionBuilder.Commit();
+                normals = normalBuilder.Commit();
             }
             
-            var output = _VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "Kg3DPJWNVaoBjGEPJ5pnZ4", 425943u), position, normal);
+            Output_Out = _VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "Kg3DPJWNVaoBjGEPJ5pnZ4", 425943u), positions, normals);
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(position, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(positions, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            Output_Out = output;
-            Bounding_Box_Out = bounding_Box;
+            Bounding_Box_Out = boundingBox;
         }
 
         public static void AsciiVertices_V3P_V3N
@@ -553,45 +533,44 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced {
             out BoundingBox Bounding_Box_Out
         )
         {
-            Spread<Vector3> subject; Spread<Vector3> colour;
-            var builder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
-            var colourBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
+            Spread<Vector3> positions; Spread<Vector3> normals;
+            var positionBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
+            var normalBuilder = CollectionBuilders.GetBuilder(SpreadNodes.CreateDefault<Vector3>(), 16);
             try
             {
                 // For ascii, read all vertices as xyz lines
                 foreach (var item in Input_In)
                 {
                     // 3x4x5
-                    SpreadNodes.GetSlice(item, 0f, 3, out float x);
-                    SpreadNodes.GetSlice(item, 0f, 4, out float y);
-                    SpreadNodes.GetSlice(item, 0f, 5, out float z);
-                    Vector3 v3 = new Vector3(x, y, z);
+                    SpreadNodes.GetSlice(item, 0f, 3, out float nx);
+                    SpreadNodes.GetSlice(item, 0f, 4, out float ny);
+                    SpreadNodes.GetSlice(item, 0f, 5, out float nz);
+                    Vector3 normal = new Vector3(nx, ny, nz);
 
                     // 0x1x2
-                    SpreadNodes.GetSlice(item, 0f, 0, out float x2);
-                    SpreadNodes.GetSlice(item, 0f, 1, out float y2);
-                    SpreadNodes.GetSlice(item, 0f, 2, out float z2);
-                    Vector3 c3 = new Vector3(x2, y2, z2);
-                    builder.Add(c3);
-                    colourBuilder.Add(v3);
+                    SpreadNodes.GetSlice(item, 0f, 0, out float x);
+                    SpreadNodes.GetSlice(item, 0f, 1, out float y);
+                    SpreadNodes.GetSlice(item, 0f, 2, out float z);
+                    Vector3 position = new Vector3(x, y, z);
+                    positionBuilder.Add(position);
+                    normalBuilder.Add(normal);
                 }
             }
             finally
             {
                 // gather immutable result
-                subject = builder.Commit();
-                colour = colourBuilder.Commit();
+                positions = positionBuilder.Commit();
+                normals = normalBuilder.Commit();
             }
 
             // convert to array for bounding box creation
-            MutableArrayNodes.FromSequence(subject, out Vector3[] bounds_In);
+            MutableArrayNodes.FromSequence(positions, out Vector3[] points);
             // create bounding box
-            BoundingBox.FromPoints(bounds_In, out BoundingBox bounding_Box);
+            BoundingBox.FromPoints(points, out BoundingBox boundingBox);
 
-            var output = _VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "BKecHShKgo5Aby7H6MOLHJ", 425997u), subject, colour);
+            Output_Out = _VL_IO_PLY_.IO.PLY.Internal.V3P_V3N_R.Create(NodeContext.Default.CreateSubContext("Q9aa3k08RBtM2g5jhZpzwc", "BKecHShKgo5Aby7H6MOLHJ", 425997u), positions, normals);
 
-            Output_Out = output;
-            Bounding_Box_Out = bounding_Box;
+            Bounding_Box_Out = boundingBox;
         }
 
         [Element(TracingId = 425006u, DocumentId = "Q9aa3k08RBtM2g5jhZpzwc", PersistentId = "DODOCetWNuNPVClHxRWNSg", Name = "__slot_DODOCetWNuNPVClHxRWNSg")]
