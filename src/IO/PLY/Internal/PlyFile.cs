@@ -8,75 +8,75 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
             global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>> faceList = global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::VL.Lib.Collections.Spread<int>>();
             AdM adaptiveVertices = default(AdM);
             Header_In.Split(out bool isBigEndian, out int vertexCount, out global::VL.Lib.Collections.Spread<string> vertexTypes, out int vertexByteCount, out int faceCount, out int faceByteCount);
-            _VL_Collections_.Collections.Spread._Operations_.Take<string>(Input_In, vertexCount, out global::VL.Lib.Collections.Spread<string> origLines);
+            _VL_Collections_.Collections.Spread._Operations_.Take<string>(Input_In, vertexCount, out global::VL.Lib.Collections.Spread<string> vertexLines);
             {
-                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<global::VL.Lib.Collections.Spread<float>> tmp1 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<global::VL.Lib.Collections.Spread<float>>(vertexList, 16);
+                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<global::VL.Lib.Collections.Spread<float>> vertexListBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<global::VL.Lib.Collections.Spread<float>>(vertexList, 16);
 
 
                 try
                 {
-                    foreach (string vertexLine in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(origLines))
+                    foreach (string vertexLine in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(vertexLines))
                     {
-                        global::VL.Lib.Collections.Spread<float> tmp2 = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<float>();
+                        global::VL.Lib.Collections.Spread<float> vertexValues = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<float>();
                         {
-                            global::VL.Lib.Collections.Spread<string> tmp3 = default(global::VL.Lib.Collections.Spread<string>);
-                            _CoreLibBasics_.Primitive.String._Operations_.Split_String(vertexLine, @" ", __c_M2B69OrfID6OhCf2mOssUA, ref tmp3);
-                            global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<float> tmp4 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<float>(tmp2, 16);
+                            global::VL.Lib.Collections.Spread<string> valueStrings = default(global::VL.Lib.Collections.Spread<string>);
+                            _CoreLibBasics_.Primitive.String._Operations_.Split_String(vertexLine, @" ", __c_M2B69OrfID6OhCf2mOssUA, ref valueStrings);
+                            global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<float> vertexValuesBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<float>(vertexValues, 16);
 
 
                             try
                             {
-                                foreach (string vString in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(tmp3))
+                                foreach (string valueString in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(valueStrings))
                                 {
-                                    global::VL.Lib.Primitive.StringExtensions.TryParse(vString, out float tmp5);
-                                    tmp4.Add(tmp5);
+                                    global::VL.Lib.Primitive.StringExtensions.TryParse(valueString, out float value);
+                                    vertexValuesBuilder.Add(value);
                                 }
                             }
                             finally
                             {
-                                tmp2 = tmp4.Commit();
+                                vertexValues = vertexValuesBuilder.Commit();
                             }
                         }
-                        tmp1.Add(tmp2);
+                        vertexListBuilder.Add(vertexValues);
                     }
                 }
                 finally
                 {
-                    vertexList = tmp1.Commit();
+                    vertexList = vertexListBuilder.Commit();
                 }
             }
-            _VL_Collections_.Collections.Spread._Operations_.Skip<string>(Input_In, vertexCount, out global::VL.Lib.Collections.Spread<string> faceLines);
-            _VL_Collections_.Collections.Spread._Operations_.Take<string>(faceLines, faceCount, out global::VL.Lib.Collections.Spread<string> origFaceLines);
+            _VL_Collections_.Collections.Spread._Operations_.Skip<string>(Input_In, vertexCount, out global::VL.Lib.Collections.Spread<string> linesAfterVertices);
+            _VL_Collections_.Collections.Spread._Operations_.Take<string>(linesAfterVertices, faceCount, out global::VL.Lib.Collections.Spread<string> faceLines);
             {
-                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<global::VL.Lib.Collections.Spread<int>> tmp6 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<global::VL.Lib.Collections.Spread<int>>(faceList, 16);
+                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<global::VL.Lib.Collections.Spread<int>> faceListBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<global::VL.Lib.Collections.Spread<int>>(faceList, 16);
 
 
                 try
                 {
-                    foreach (string faceLine in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(origFaceLines))
+                    foreach (string faceLine in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(faceLines))
                     {
                         global::VL.Lib.Collections.Spread<int> faceIndices = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
                         {
-                            global::VL.Lib.Collections.Spread<string> tmp7 = default(global::VL.Lib.Collections.Spread<string>);
-                            _CoreLibBasics_.Primitive.String._Operations_.Split_String(faceLine, @" ", __c_K6KAEFBQigJNGHX35aaJ6I, ref tmp7);
-                            global::VL.Lib.Collections.Spread<string> tmp8 = default(global::VL.Lib.Collections.Spread<string>);
+                            global::VL.Lib.Collections.Spread<string> faceStrings = default(global::VL.Lib.Collections.Spread<string>);
+                            _CoreLibBasics_.Primitive.String._Operations_.Split_String(faceLine, @" ", __c_K6KAEFBQigJNGHX35aaJ6I, ref faceStrings);
+                            global::VL.Lib.Collections.Spread<string> vertexIndexStrings = default(global::VL.Lib.Collections.Spread<string>);
                             string indexCountString = default(string);
-                            _VL_Collections_.Collections.Spread._Operations_.SplitFirst<string>(tmp7, @"", ref tmp8, ref indexCountString);
+                            _VL_Collections_.Collections.Spread._Operations_.SplitFirst<string>(faceStrings, @"", ref vertexIndexStrings, ref indexCountString);
                             {
-                                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> tmp9 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>(faceIndices, 16);
+                                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> faceIndicesBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>(faceIndices, 16);
 
 
                                 try
                                 {
-                                    foreach (string vertexIndexString in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(tmp8))
+                                    foreach (string vertexIndexString in global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<string>(vertexIndexStrings))
                                     {
-                                        global::VL.Lib.Primitive.StringExtensions.TryParse(vertexIndexString, out int tmp10);
-                                        tmp9.Add(tmp10);
+                                        global::VL.Lib.Primitive.StringExtensions.TryParse(vertexIndexString, out int vertexIndex);
+                                        faceIndicesBuilder.Add(vertexIndex);
                                     }
                                 }
                                 finally
                                 {
-                                    faceIndices = tmp9.Commit();
+                                    faceIndices = faceIndicesBuilder.Commit();
                                 }
                             }
                             global::VL.Lib.Collections.Spread<int> reversedIndices = faceIndices;
@@ -86,22 +86,22 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
                             }
                             faceIndices = reversedIndices;
                         }
-                        tmp6.Add(faceIndices);
+                        faceListBuilder.Add(faceIndices);
                     }
                 }
                 finally
                 {
-                    faceList = tmp6.Commit();
+                    faceList = faceListBuilder.Commit();
                 }
             }
-            _VL_Collections_.Collections.Spread._Operations_.Flatten<global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>>, int>(faceList, out global::VL.Lib.Collections.Spread<int> faceListID);
+            _VL_Collections_.Collections.Spread._Operations_.Flatten<global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>>, int>(faceList, out global::VL.Lib.Collections.Spread<int> faces);
             adaptiveVertices.AsciiVertices(vertexList, out T vertices, out Stride.Core.Mathematics.BoundingBox boundingBox);
-            _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.Tuple_Create<T, Stride.Core.Mathematics.BoundingBox, global::VL.Lib.Collections.Spread<int>>(vertices, boundingBox, faceListID, out Output_Out);
+            _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.Tuple_Create<T, Stride.Core.Mathematics.BoundingBox, global::VL.Lib.Collections.Spread<int>>(vertices, boundingBox, faces, out Output_Out);
         }
         public static void ParseHeader(string Input_In, out bool Is_Binary_Out, out global::VL.Lib.Collections.Spread<string> Comments_Out, out global::VL.Lib.Collections.Spread<string> Object_Infos_Out, out global::_VL_IO_PLY_.IO.PLY.Internal.PLYHeader_R Output_Out)
         {
-            bool keepEmptyEntries = (bool)(false);
-            _CoreLibBasics_.Primitive.String._Operations_.SplitToLines(Input_In, keepEmptyEntries, out global::VL.Lib.Collections.Spread<string> lines);
+            bool keepEmptyLines = false;
+            _CoreLibBasics_.Primitive.String._Operations_.SplitToLines(Input_In, keepEmptyLines, out global::VL.Lib.Collections.Spread<string> lines);
             MagicNumber(lines, out global::VL.Lib.Collections.Spread<string> checkedLines, out bool isPly);
             bool isBigEndian;
             int vertexCount;
@@ -123,39 +123,39 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
             }
             else
             {
-                Is_Binary_Out = (bool)(false);
-                isBigEndian = (bool)(false);
+                Is_Binary_Out = false;
+                isBigEndian = false;
                 Comments_Out = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
                 Object_Infos_Out = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
-                vertexCount = (int)(0);
-                faceCount = (int)(0);
-                vertexByteCount = (int)(0);
+                vertexCount = 0;
+                faceCount = 0;
+                vertexByteCount = 0;
                 vertexTypes = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
-                faceByteCount = (int)(0);
+                faceByteCount = 0;
             }
-            Output_Out = _VL_IO_PLY_.IO.PLY.Internal.PLYHeader_R.Create(global::VL.Core.NodeContext.Default.CreateSubContext(@"Q9aa3k08RBtM2g5jhZpzwc", @"GGZh8XJoCV0LYYKlcdQSrQ", (uint)(426478)), isBigEndian, vertexCount, vertexTypes, vertexByteCount, faceCount, faceByteCount);
+            Output_Out = _VL_IO_PLY_.IO.PLY.Internal.PLYHeader_R.Create(global::VL.Core.NodeContext.Default.CreateSubContext(@"Q9aa3k08RBtM2g5jhZpzwc", @"GGZh8XJoCV0LYYKlcdQSrQ", 426478u), isBigEndian, vertexCount, vertexTypes, vertexByteCount, faceCount, faceByteCount);
         }
         public static void MagicNumber(global::VL.Lib.Collections.Spread<string> Input_In, out global::VL.Lib.Collections.Spread<string> Output_Out, out bool Result_Out)
         {
-            string magic_number_str = (string)(__slot_UMEJ98bw6YYNXfMjbNnIPC);
-            _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(Input_In, @"", (int)(0), out string firstLine);
-            bool boolean_result = (bool)(firstLine == magic_number_str);
+            string magicNumber = __slot_UMEJ98bw6YYNXfMjbNnIPC;
+            _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(Input_In, @"", 0, out string firstLine);
+            bool isPly = firstLine == magicNumber;
             Output_Out = Input_In;
-            Result_Out = boolean_result;
+            Result_Out = isPly;
         }
         public static void Comments(global::VL.Lib.Collections.Spread<string> Input_In, string Identifier_In, int Index_In, out global::VL.Lib.Collections.Spread<string> Output_Out, out global::VL.Lib.Collections.Spread<string> Result_Out, out int Offset_Out)
         {
             global::VL.Lib.Collections.Spread<string> segmentList = default(global::VL.Lib.Collections.Spread<string>);
             global::VL.Lib.Collections.Spread<string> comment_list = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
-            int max_comments = (int)(__slot_VwQA39pBQaPOX0efeVGPd2);
-            int line_offset = (int)(Index_In);
+            int max_comments = __slot_VwQA39pBQaPOX0efeVGPd2;
+            int line_offset = Index_In;
             {
-                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<string> tmp18 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<string>(comment_list, 16);
+                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<string> commentsBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<string>(comment_list, 16);
 
 
                 try
                 {
-                    for (int i = (int)(0); i < max_comments; i++)
+                    for (int i = 0; i < max_comments; i++)
                     {
                         _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(Input_In, @"", line_offset, out string line);
                         bool isComment = line.StartsWith(Identifier_In, global::System.StringComparison.CurrentCulture);
@@ -163,48 +163,48 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
                         if (isComment)
                         {
                             comment = line.Substring(Identifier_In.Length);
-                            line_offset = (int)(global::VL.Lib.Primitive.Integer32Extensions.Inc(line_offset));
+                            line_offset = global::VL.Lib.Primitive.Integer32Extensions.Inc(line_offset);
                         }
                         else
                         {
-                            comment = (string)(@"");
+                            comment = @"";
                         }
-                        tmp18.Add(comment);
+                        commentsBuilder.Add(comment);
                         if (!isComment)
                             break;
                     }
                 }
                 finally
                 {
-                    segmentList = tmp18.Commit();
+                    segmentList = commentsBuilder.Commit();
                 }
             }
             global::VL.Lib.Collections.Spread<string> result = default(global::VL.Lib.Collections.Spread<string>);
-            _VL_Collections_.Collections.Spread._Operations_.SkipLast<string>(segmentList, (int)(1), ref result);
+            _VL_Collections_.Collections.Spread._Operations_.SkipLast<string>(segmentList, 1, ref result);
             Output_Out = Input_In;
             Result_Out = result;
-            Offset_Out = (int)(line_offset);
+            Offset_Out = line_offset;
         }
         public static void ElementCount(global::VL.Lib.Collections.Spread<string> Input_In, string Element_In, int Index_In, out global::VL.Lib.Collections.Spread<string> Output_Out, out int Element_Count_Out, out int Offset_Out, out int Byte_Count_Out, out global::VL.Lib.Collections.Spread<string> Element_Types_Out)
         {
             {
-                int num_lines = (int)(__slot_GHPV0HFnJJ7Oer6No4HG61);
+                int num_lines = __slot_GHPV0HFnJJ7Oer6No4HG61;
                 _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(Input_In, @"", Index_In, out string elementLine);
-                string startswith = (string)((@"element " + Element_In) + @" ");
-                if (elementLine.StartsWith(startswith, global::System.StringComparison.CurrentCulture))
+                string elementPrefix = @"element " + Element_In + @" ";
+                if (elementLine.StartsWith(elementPrefix, global::System.StringComparison.CurrentCulture))
                 {
-                    _CoreLibBasics_.Primitive.String._Operations_.Replace(elementLine, startswith, @"", out string countString);
-                    global::VL.Lib.Primitive.StringExtensions.TryParse(countString, out int tmp19);
-                    Element_Count_Out = tmp19;
-                    int line_offset = (int)(global::VL.Lib.Primitive.Integer32Extensions.Inc(Index_In));
-                    int byte_count = (int)(0);
+                    _CoreLibBasics_.Primitive.String._Operations_.Replace(elementLine, elementPrefix, @"", out string countString);
+                    global::VL.Lib.Primitive.StringExtensions.TryParse(countString, out int elementCount);
+                    Element_Count_Out = elementCount;
+                    int line_offset = global::VL.Lib.Primitive.Integer32Extensions.Inc(Index_In);
+                    int byte_count = 0;
                     global::VL.Lib.Collections.SpreadBuilder<string> element_types = _VL_Collections_.Collections.Builder.SpreadBuilder.Advanced._Operations_.CreateDefault<string>();
-                    global::VL.Lib.Collections.SpreadBuilder<string> element_typesProp = default(global::VL.Lib.Collections.SpreadBuilder<string>);
-                    for (int i = (int)(0); i < num_lines; i++)
+                    global::VL.Lib.Collections.SpreadBuilder<string> element_typesAdded = default(global::VL.Lib.Collections.SpreadBuilder<string>);
+                    for (int i = 0; i < num_lines; i++)
                     {
-                        string startswith2 = (string)(__slot_QnMz2xmO34LPpO2b3N2Mxk);
+                        string propertyPrefix = __slot_QnMz2xmO34LPpO2b3N2Mxk;
                         _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(Input_In, @"", line_offset, out string propertyLine);
-                        bool isProperty = propertyLine.StartsWith(startswith2, global::System.StringComparison.CurrentCulture);
+                        bool isProperty = propertyLine.StartsWith(propertyPrefix, global::System.StringComparison.CurrentCulture);
                         if (isProperty)
                         {
                             global::VL.Lib.Collections.Spread<string> splittedValue = default(global::VL.Lib.Collections.Spread<string>);
@@ -212,10 +212,10 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
                             _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(splittedValue, @"", 1, out string propertyType);
                             _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(splittedValue, @"", 2, out string indexCountType);
                             GetByteCount(propertyType, indexCountType, out int addByteCount);
-                            _VL_Collections_.Collections.Builder.SpreadBuilder.Advanced._Operations_.Add<string>(element_types, propertyType, ref element_typesProp);
-                            element_types = element_typesProp;
-                            byte_count = (int)(addByteCount + byte_count);
-                            line_offset = (int)(global::VL.Lib.Primitive.Integer32Extensions.Inc(line_offset));
+                            _VL_Collections_.Collections.Builder.SpreadBuilder.Advanced._Operations_.Add<string>(element_types, propertyType, ref element_typesAdded);
+                            element_types = element_typesAdded;
+                            byte_count = addByteCount + byte_count;
+                            line_offset = global::VL.Lib.Primitive.Integer32Extensions.Inc(line_offset);
                         }
                         if (!isProperty)
                             break;
@@ -225,13 +225,13 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
                     _VL_Collections_.Collections.Builder.SpreadBuilder.Advanced._Operations_.ToSpread<string>(element_types, ref typesBuilder, ref typesSpread);
                     Element_Types_Out = typesSpread;
                     Byte_Count_Out = byte_count;
-                    Offset_Out = (int)(line_offset);
+                    Offset_Out = line_offset;
                 }
                 else
                 {
-                    Element_Count_Out = (int)(0);
-                    Offset_Out = (int)(Index_In);
-                    Byte_Count_Out = (int)(0);
+                    Element_Count_Out = 0;
+                    Offset_Out = Index_In;
+                    Byte_Count_Out = 0;
                     Element_Types_Out = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<string>();
                 }
             }
@@ -239,136 +239,133 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         }
         public static void GetByteCount(string Property_Type_In, string IndexCount_Type_In, out int Result_Out)
         {
-            global::VL.Lib.Collections.Spread<string> supportedTypes = (__slot_TbKw0lAfDgOLWkEwthdEhc);
-            string listType = (string)(__slot_EoajeWWNmB5MNafJ5SF84Q);
-            global::VL.Lib.Collections.Spread<int> byteCounts = (__slot_TOCnK5XY2gmNcWD2tTFyMB);
-            _VL_Collections_.Collections.Spread._Operations_.IndexOf<string>(supportedTypes, Property_Type_In, out int indexA);
-            int isList = (int)(global::System.Convert.ToInt32(Property_Type_In == listType));
-            _VL_Collections_.Collections.Spread._Operations_.IndexOf<string>(supportedTypes, IndexCount_Type_In, out int index);
-            global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> tmp20 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>((global::VL.Lib.Collections.Spread<int>)null, 2);
-            tmp20.Add(indexA);
-            tmp20.Add(index);
-            global::VL.Lib.Collections.Spread<int> indices = tmp20.Commit();
-            _CoreLibBasics_.Control._Operations_.Switch<int, __AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(isList, indices, out int response_selectedValueSwitch);
+            global::VL.Lib.Collections.Spread<string> supportedTypes = __slot_TbKw0lAfDgOLWkEwthdEhc;
+            string listType = __slot_EoajeWWNmB5MNafJ5SF84Q;
+            global::VL.Lib.Collections.Spread<int> byteCounts = __slot_TOCnK5XY2gmNcWD2tTFyMB;
+            _VL_Collections_.Collections.Spread._Operations_.IndexOf<string>(supportedTypes, Property_Type_In, out int propertyTypeIndex);
+            int isList = global::System.Convert.ToInt32(Property_Type_In == listType);
+            _VL_Collections_.Collections.Spread._Operations_.IndexOf<string>(supportedTypes, IndexCount_Type_In, out int indexCountTypeIndex);
+            global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> indicesBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>(null, 2);
+            indicesBuilder.Add(propertyTypeIndex);
+            indicesBuilder.Add(indexCountTypeIndex);
+            global::VL.Lib.Collections.Spread<int> indices = indicesBuilder.Commit();
+            _CoreLibBasics_.Control._Operations_.Switch<int, __AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(isList, indices, out int typeIndex);
             {
-                int startIndex = (int)(0);
-                _VL_Collections_.Collections.Spread._Operations_.GetSlice<int>(byteCounts, (int)(startIndex), (int)(response_selectedValueSwitch), out int byteCount);
+                int defaultByteCount = 0;
+                _VL_Collections_.Collections.Spread._Operations_.GetSlice<int>(byteCounts, defaultByteCount, typeIndex, out int byteCount);
                 Result_Out = byteCount;
             }
         }
         public static void Format(global::VL.Lib.Collections.Spread<string> Input_In, out global::VL.Lib.Collections.Spread<string> Output_Out, out bool Is_Binary_Out, out bool Is_Big_Endian_Out)
         {
             {
-                string format = (string)(__slot_TvgwnCAF4hXPTIbWex1oNm);
-                string endianess = (string)(__slot_Tppa2c6UPIXMlxtKohOJN7);
-                _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(Input_In, @"", (int)(1), out string formatLine);
-                bool has_format = (bool)(formatLine.Contains(format));
-                bool has_endianess = (bool)(formatLine.Contains(endianess));
+                string binary = __slot_TvgwnCAF4hXPTIbWex1oNm;
+                string bigEndian = __slot_Tppa2c6UPIXMlxtKohOJN7;
+                _VL_Collections_.Collections.Spread._Operations_.GetSlice<string>(Input_In, @"", 1, out string formatLine);
+                bool isBinary = formatLine.Contains(binary);
+                bool isBigEndian = formatLine.Contains(bigEndian);
                 Output_Out = Input_In;
-                Is_Binary_Out = has_format;
-                Is_Big_Endian_Out = has_endianess;
+                Is_Binary_Out = isBinary;
+                Is_Big_Endian_Out = isBigEndian;
             }
         }
         public static void ParseBinaryBody<T, AdM>(global::VL.Lib.Collections.Spread<byte> Input_In, global::_VL_IO_PLY_.IO.PLY.Internal.PLYHeader_R Header_In, [global::VL.Core.CompilerServices.SerializedDefaultValueAttribute(@"True", false)] bool Reverse_Face_Winding_In, out global::System.Tuple<T, Stride.Core.Mathematics.BoundingBox, global::VL.Lib.Collections.Spread<int>> Output_Out) where AdM : struct, global::_VL_IO_PLY_.IO.PLY.Internal.IAdaptiveBinaryVertices<T>
         {
             AdM adaptiveVertices = default(AdM);
             Header_In.Split(out bool isBigEndian, out int vertexCount, out global::VL.Lib.Collections.Spread<string> vertexTypes, out int vertexByteCount, out int faceCount, out int faceByteCount);
-            adaptiveVertices.BinaryVertices(Input_In, vertexCount, isBigEndian, vertexTypes, vertexByteCount, out T verticesResp, out Stride.Core.Mathematics.BoundingBox boundingBoxResp);
+            adaptiveVertices.BinaryVertices(Input_In, vertexCount, isBigEndian, vertexTypes, vertexByteCount, out T vertices, out Stride.Core.Mathematics.BoundingBox boundingBox);
             {
-                var offset = (int)(vertexCount * vertexByteCount);
+                var offset = vertexCount * vertexByteCount;
                 _VL_Collections_.Collections.Spread._Operations_.Skip<byte>(Input_In, offset, out global::VL.Lib.Collections.Spread<byte> facesData);
-                BinaryFaces_UChar_Int(facesData, faceCount, isBigEndian, Reverse_Face_Winding_In, out global::VL.Lib.Collections.Spread<int> faces_list_index);
-                _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.Tuple_Create<T, Stride.Core.Mathematics.BoundingBox, global::VL.Lib.Collections.Spread<int>>(verticesResp, boundingBoxResp, faces_list_index, out Output_Out);
+                BinaryFaces_UChar_Int(facesData, faceCount, isBigEndian, Reverse_Face_Winding_In, out global::VL.Lib.Collections.Spread<int> faces);
+                _CoreLibBasics_.Primitive.Tuple__3_Items.Advanced._Operations_.Tuple_Create<T, Stride.Core.Mathematics.BoundingBox, global::VL.Lib.Collections.Spread<int>>(vertices, boundingBox, faces, out Output_Out);
             }
         }
         public static void ReadHeader(global::VL.Lib.Collections.Spread<byte> Input_In, out string Result_Out, out int Byte_Count_Out)
         {
-            global::VL.Lib.Collections.Spread<int> segment = null;
             {
-                int maxBytes = (int)(__slot_OkfDdvk74M1QVhwKa7cpEj);
-                string end_header = (string)(__slot_LFsaEFYHUWBOMOt1r2b5gc);
-                byte bDiffer = (byte)(__slot_CLwkPrQYtg3NogSvFX9xFq);
-                _VL_Collections_.Collections.Mutable.MutableArray.Advanced._Operations_.Length<byte>(global::VL.Lib.Primitive.StringExtensions.ToBytes(end_header, __c_E1v7KkktdaoLzetNa30Ihn), out byte[] endHeaderBytes, out int endHeaderMAGICNumber_length);
-                global::System.Collections.Generic.IEnumerable<byte> input = Input_In;
-                int index_end_header = (int)(0);
-                global::System.Collections.Generic.IEnumerable<byte> tmp24 = default(global::System.Collections.Generic.IEnumerable<byte>);
-                for (int i = (int)(0); i < maxBytes; i++)
+                int maxBytes = __slot_OkfDdvk74M1QVhwKa7cpEj;
+                string end_header = __slot_LFsaEFYHUWBOMOt1r2b5gc;
+                byte carriageReturn = __slot_CLwkPrQYtg3NogSvFX9xFq;
+                _VL_Collections_.Collections.Mutable.MutableArray.Advanced._Operations_.Length<byte>(global::VL.Lib.Primitive.StringExtensions.ToBytes(end_header, __c_E1v7KkktdaoLzetNa30Ihn), out byte[] endHeaderBytes, out int endHeaderLength);
+                int index_end_header = 0;
+                global::System.Collections.Generic.IEnumerable<byte> rest = default(global::System.Collections.Generic.IEnumerable<byte>);
+                for (int i = 0; i < maxBytes; i++)
                 {
-                    _VL_Collections_.Collections.Sequence._Operations_.Skip<byte>(input, i, ref tmp24);
-                    _VL_Collections_.Collections.Sequence._Operations_.Take<byte>(tmp24, endHeaderMAGICNumber_length, out global::System.Collections.Generic.IEnumerable<byte> candidate);
+                    _VL_Collections_.Collections.Sequence._Operations_.Skip<byte>(Input_In, i, ref rest);
+                    _VL_Collections_.Collections.Sequence._Operations_.Take<byte>(rest, endHeaderLength, out global::System.Collections.Generic.IEnumerable<byte> candidate);
                     bool found = global::VL.Lib.Primitive.StringExtensions.FromBytes(candidate, __c_LIhbIKJW5eFPfSRLWJOZNT) == end_header;
                     index_end_header = i;
                     if (found)
                         break;
                 }
-                int index_end_header2 = (int)(index_end_header + endHeaderMAGICNumber_length);
-                _VL_Collections_.Collections.Spread._Operations_.GetItem<byte>(Input_In, index_end_header2, out byte indexEndHeaderDiffer_byte_value);
-                int isWindowsLineEnd = (int)(global::System.Convert.ToInt32(indexEndHeaderDiffer_byte_value == bDiffer));
-                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> tmp25 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>(segment, 2);
-                tmp25.Add(1);
-                tmp25.Add(2);
-                global::VL.Lib.Collections.Spread<int> lineEndLengths = tmp25.Commit();
-                _CoreLibBasics_.Control._Operations_.Switch<int, __AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(isWindowsLineEnd, lineEndLengths, out int segmentFor);
-                int byteCount = (int)(index_end_header2 + segmentFor);
-                _VL_Collections_.Collections.Sequence._Operations_.Take<byte>((global::System.Collections.Generic.IEnumerable<byte>)Input_In, byteCount, out global::System.Collections.Generic.IEnumerable<byte> headerBytes);
+                int endOfEndHeader = index_end_header + endHeaderLength;
+                _VL_Collections_.Collections.Spread._Operations_.GetItem<byte>(Input_In, endOfEndHeader, out byte byteAfterEndHeader);
+                int isWindowsLineEnd = global::System.Convert.ToInt32(byteAfterEndHeader == carriageReturn);
+                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> lineEndLengthsBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>(null, 2);
+                lineEndLengthsBuilder.Add(1);
+                lineEndLengthsBuilder.Add(2);
+                global::VL.Lib.Collections.Spread<int> lineEndLengths = lineEndLengthsBuilder.Commit();
+                _CoreLibBasics_.Control._Operations_.Switch<int, __AdaptiveImplementations__Q9aa3k08RBtM2g5jhZpzwc>(isWindowsLineEnd, lineEndLengths, out int lineEndLength);
+                int byteCount = endOfEndHeader + lineEndLength;
+                _VL_Collections_.Collections.Sequence._Operations_.Take<byte>(Input_In, byteCount, out global::System.Collections.Generic.IEnumerable<byte> headerBytes);
                 global::VL.Lib.Text.Encodings defaultEncoding = _CoreLibBasics_.Text.Encodings._Operations_.CreateDefault();
-                string utfResult = global::VL.Lib.Primitive.StringExtensions.FromBytes(headerBytes, defaultEncoding);
-                Result_Out = utfResult;
+                string headerText = global::VL.Lib.Primitive.StringExtensions.FromBytes(headerBytes, defaultEncoding);
+                Result_Out = headerText;
                 Byte_Count_Out = byteCount;
             }
         }
         public static void BinaryFaces_UChar_Int([VL.Core.CompilerServices.SerializedDefaultValueAttribute(@"0, 0, 0, 0", false)] global::VL.Lib.Collections.Spread<byte> Input_In, int Count_In, bool Input_Is_Big_Endian_In, [VL.Core.CompilerServices.SerializedDefaultValueAttribute(@"True", false)] bool Reverse_Face_Winding_In, out global::VL.Lib.Collections.Spread<int> Output_Out)
         {
             {
-                global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>> output = (global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>>)(_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::VL.Lib.Collections.Spread<int>>());
+                global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>> faceList = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::VL.Lib.Collections.Spread<int>>();
                 {
-                    var lastOffset = (int)(0);
-                    global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<global::VL.Lib.Collections.Spread<int>> tmp26 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<global::VL.Lib.Collections.Spread<int>>(output, 16);
+                    var lastOffset = 0;
+                    global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<global::VL.Lib.Collections.Spread<int>> facesBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<global::VL.Lib.Collections.Spread<int>>(faceList, 16);
 
 
                     try
                     {
-                        for (int i = (int)(0); i < Count_In; i++)
+                        for (int i = 0; i < Count_In; i++)
                         {
-                            var tempA = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
+                            var faceIndices = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
                             _VL_Collections_.Collections.Spread._Operations_.GetItem<byte>(Input_In, lastOffset, out byte indexCount);
-                            int offset2 = (int)(VL.Lib.Primitive.Integer32Extensions.Inc((int)(lastOffset)));
-                            int loopCounter = (int)(indexCount);
+                            int indexOffset = VL.Lib.Primitive.Integer32Extensions.Inc(lastOffset);
                             {
-                                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> tmp27 = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>(tempA, 16);
+                                global::VL.Core.CompilerServices.CollectionBuilders.SpreadBuilder<int> faceIndicesBuilder = global::VL.Core.CompilerServices.CollectionBuilders.GetBuilder<int>(faceIndices, 16);
 
 
                                 try
                                 {
-                                    for (int j = (int)(0); j < loopCounter; j++)
+                                    for (int j = 0; j < indexCount; j++)
                                     {
-                                        int vertex_index = (int)(VL.Lib.Primitive.BinaryUtils.ToInt32(Input_In, offset2, Input_Is_Big_Endian_In));
-                                        int sizeLoopCounter = (int)(4);
-                                        tmp27.Add(vertex_index);
-                                        offset2 = (int)(offset2 + sizeLoopCounter);
+                                        int vertexIndex = VL.Lib.Primitive.BinaryUtils.ToInt32(Input_In, indexOffset, Input_Is_Big_Endian_In);
+                                        int indexByteCount = 4;
+                                        faceIndicesBuilder.Add(vertexIndex);
+                                        indexOffset = indexOffset + indexByteCount;
                                     }
                                 }
                                 finally
                                 {
-                                    tempA = tmp27.Commit();
+                                    faceIndices = faceIndicesBuilder.Commit();
                                 }
                             }
-                            global::VL.Lib.Collections.Spread<int> reversedA = tempA;
+                            global::VL.Lib.Collections.Spread<int> reversedIndices = faceIndices;
                             if (Reverse_Face_Winding_In)
                             {
-                                _VL_Collections_.Collections.Spread._Operations_.Reverse<int>(tempA, ref reversedA);
+                                _VL_Collections_.Collections.Spread._Operations_.Reverse<int>(faceIndices, ref reversedIndices);
                             }
-                            tmp26.Add(reversedA);
-                            lastOffset = (int)(offset2);
+                            facesBuilder.Add(reversedIndices);
+                            lastOffset = indexOffset;
                         }
                     }
                     finally
                     {
-                        output = tmp26.Commit();
+                        faceList = facesBuilder.Commit();
                     }
                 }
-                _VL_Collections_.Collections.Spread._Operations_.Flatten<global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>>, int>(output, out global::VL.Lib.Collections.Spread<int> flatOutput);
-                Output_Out = flatOutput;
+                _VL_Collections_.Collections.Spread._Operations_.Flatten<global::VL.Lib.Collections.Spread<global::VL.Lib.Collections.Spread<int>>, int>(faceList, out global::VL.Lib.Collections.Spread<int> faces);
+                Output_Out = faces;
             }
         }
         [VL.Core.ElementAttribute(TracingId = 426233u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"M2B69OrfID6OhCf2mOssUA", Name = @"Options", IsAutoGenerated = true)]
@@ -378,7 +375,7 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         [VL.Core.ElementAttribute(TracingId = 426437u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"CsO4I5lzduWMWqcEqmFLRE", Name = @"__slot_CsO4I5lzduWMWqcEqmFLRE")]
         public static string __slot_CsO4I5lzduWMWqcEqmFLRE = @"comment ";
         [VL.Core.ElementAttribute(TracingId = 426429u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"DrLcZdOj6D4P7wrUGz6aKD", Name = @"__slot_DrLcZdOj6D4P7wrUGz6aKD")]
-        public static int __slot_DrLcZdOj6D4P7wrUGz6aKD = (int)(2);
+        public static int __slot_DrLcZdOj6D4P7wrUGz6aKD = 2;
         [VL.Core.ElementAttribute(TracingId = 426438u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"Lb8utm58OsxOFZgPWGqO1K", Name = @"__slot_Lb8utm58OsxOFZgPWGqO1K")]
         public static string __slot_Lb8utm58OsxOFZgPWGqO1K = @"obj_info ";
         [VL.Core.ElementAttribute(TracingId = 426413u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"LuPs1p0MARuNCEe88spIwZ", Name = @"__slot_LuPs1p0MARuNCEe88spIwZ")]
@@ -388,9 +385,9 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         [VL.Core.ElementAttribute(TracingId = 426522u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"UMEJ98bw6YYNXfMjbNnIPC", Name = @"__slot_UMEJ98bw6YYNXfMjbNnIPC")]
         public static string __slot_UMEJ98bw6YYNXfMjbNnIPC = @"ply";
         [VL.Core.ElementAttribute(TracingId = 426587u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"VwQA39pBQaPOX0efeVGPd2", Name = @"__slot_VwQA39pBQaPOX0efeVGPd2")]
-        public static int __slot_VwQA39pBQaPOX0efeVGPd2 = (int)(99);
+        public static int __slot_VwQA39pBQaPOX0efeVGPd2 = 99;
         [VL.Core.ElementAttribute(TracingId = 426752u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"GHPV0HFnJJ7Oer6No4HG61", Name = @"__slot_GHPV0HFnJJ7Oer6No4HG61")]
-        public static int __slot_GHPV0HFnJJ7Oer6No4HG61 = (int)(99);
+        public static int __slot_GHPV0HFnJJ7Oer6No4HG61 = 99;
         [VL.Core.ElementAttribute(TracingId = 426673u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"QnMz2xmO34LPpO2b3N2Mxk", Name = @"__slot_QnMz2xmO34LPpO2b3N2Mxk")]
         public static string __slot_QnMz2xmO34LPpO2b3N2Mxk = @"property ";
         [VL.Core.ElementAttribute(TracingId = 426834u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"TbKw0lAfDgOLWkEwthdEhc", Name = @"__slot_TbKw0lAfDgOLWkEwthdEhc")]
@@ -413,11 +410,11 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         [VL.Core.ElementAttribute(TracingId = 426899u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"Tppa2c6UPIXMlxtKohOJN7", Name = @"__slot_Tppa2c6UPIXMlxtKohOJN7")]
         public static string __slot_Tppa2c6UPIXMlxtKohOJN7 = @"big_endian";
         [VL.Core.ElementAttribute(TracingId = 427031u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"OkfDdvk74M1QVhwKa7cpEj", Name = @"__slot_OkfDdvk74M1QVhwKa7cpEj")]
-        public static int __slot_OkfDdvk74M1QVhwKa7cpEj = (int)(99999);
+        public static int __slot_OkfDdvk74M1QVhwKa7cpEj = 99999;
         [VL.Core.ElementAttribute(TracingId = 427032u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"LFsaEFYHUWBOMOt1r2b5gc", Name = @"__slot_LFsaEFYHUWBOMOt1r2b5gc")]
         public static string __slot_LFsaEFYHUWBOMOt1r2b5gc = @"end_header";
         [VL.Core.ElementAttribute(TracingId = 427097u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"CLwkPrQYtg3NogSvFX9xFq", Name = @"__slot_CLwkPrQYtg3NogSvFX9xFq")]
-        public static byte __slot_CLwkPrQYtg3NogSvFX9xFq = (byte)(13);
+        public static byte __slot_CLwkPrQYtg3NogSvFX9xFq = 13;
         [VL.Core.ElementAttribute(TracingId = 427107u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"MbjWQisilRpNqlVpuuudQU", Name = @"__slot_MbjWQisilRpNqlVpuuudQU")]
         public static string __slot_MbjWQisilRpNqlVpuuudQU = @"< distinguish unix and windows files";
         [VL.Core.ElementAttribute(TracingId = 427035u, DocumentId = @"Q9aa3k08RBtM2g5jhZpzwc", PersistentId = @"E1v7KkktdaoLzetNa30Ihn", Name = @"Encoding", IsAutoGenerated = true)]
