@@ -123,7 +123,7 @@ namespace _VL_IO_PLY_
 
         public void AsReadOnlyMemory(Spread<Stride.Core.Mathematics.Vector4> Input_In, out ReadOnlyMemory<Stride.Core.Mathematics.Vector4> Result_Out)
         {
-            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<Stride.Core.Mathematics.Vector4>((IReadOnlyList<Stride.Core.Mathematics.Vector4>)Input_In);
+            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<Stride.Core.Mathematics.Vector4>(Input_In);
 
             Result_Out = result;
         }
@@ -162,7 +162,7 @@ namespace _VL_IO_PLY_
 
         public void AsReadOnlyMemory(Spread<Stride.Core.Mathematics.Color4> Input_In, out ReadOnlyMemory<Stride.Core.Mathematics.Color4> Result_Out)
         {
-            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<Stride.Core.Mathematics.Color4>((IReadOnlyList<Stride.Core.Mathematics.Color4>)Input_In);
+            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<Stride.Core.Mathematics.Color4>(Input_In);
 
             Result_Out = result;
         }
@@ -191,7 +191,7 @@ namespace _VL_IO_PLY_
 
         public void AsReadOnlyMemory(Spread<Stride.Graphics.VertexPositionNormalTexture> Input_In, out ReadOnlyMemory<Stride.Graphics.VertexPositionNormalTexture> Result_Out)
         {
-            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<Stride.Graphics.VertexPositionNormalTexture>((IReadOnlyList<Stride.Graphics.VertexPositionNormalTexture>)Input_In);
+            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<Stride.Graphics.VertexPositionNormalTexture>(Input_In);
 
             Result_Out = result;
         }
@@ -217,7 +217,7 @@ namespace _VL_IO_PLY_
 
         public void AsReadOnlyMemory(Spread<int> Input_In, out ReadOnlyMemory<int> Result_Out)
         {
-            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<int>((IReadOnlyList<int>)Input_In);
+            var result = VL.Lib.MemoryUtils.AsReadOnlyMemory<int>(Input_In);
 
             Result_Out = result;
         }

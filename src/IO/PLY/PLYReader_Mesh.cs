@@ -33,7 +33,7 @@ namespace _VL_IO_PLY_.IO.PLY
     public class PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 : VL.Core.SwappableVLObject<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>, System.IDisposable
     {
         
-        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program __Program = ((PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program)(VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>.__TypeTracker, typeof(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program_))));
+        public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program __Program = (PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program)VL.Core.TypeTracker.ConstructProgram(VL.Core.TrackedVLObject<PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7>.__TypeTracker, typeof(PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7Program_));
         
         public override VL.Core.VLObjectProgram __Program__
         {
@@ -79,7 +79,7 @@ namespace _VL_IO_PLY_.IO.PLY
         
         void System.IDisposable.Dispose()
         {
-            using (VL.Core.ServiceRegistry.CurrentSubscription __ = this.__GetServiceRegistry__().MakeCurrentIfNone())
+            using (VL.Core.ServiceRegistry.CurrentSubscription subscription = this.__GetServiceRegistry__().MakeCurrentIfNone())
             {
                 this.Dispose();
             }

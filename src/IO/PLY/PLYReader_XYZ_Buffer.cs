@@ -77,7 +77,7 @@ namespace _VL_IO_PLY_.IO.PLY
     
         void System.IDisposable.Dispose()
         {
-            using (var m = __GetServiceRegistry__().MakeCurrentIfNone())
+            using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
             {
                 Dispose();
             }

@@ -48,7 +48,7 @@ namespace _VL_IO_PLY_.IO.PLY
         public PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gE(global::_VL_IO_PLY_.IO.PLY.PLYReader_XYZ_Normals_JpJ9Ox2O8ztP6kwuGFF0gE other, object __state) : base(other, __state) { }
         void global::System.IDisposable.Dispose()
         {
-			using (var __s__ = __GetServiceRegistry__().MakeCurrentIfNone())
+			using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
 		    {
                 Dispose();
 			}

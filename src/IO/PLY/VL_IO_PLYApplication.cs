@@ -37,7 +37,7 @@ namespace _VL_IO_PLY_.IO.PLY
         public VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQ(global::_VL_IO_PLY_.IO.PLY.VL_IO_PLYApplication_Btv3h8o7axdLz4JkaGhpZQ other, object __state) : base(other, __state) { }
         void global::System.IDisposable.Dispose()
         {
-			using (var __s__ = __GetServiceRegistry__().MakeCurrentIfNone())
+			using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
 		    {
                 Dispose();
 			}

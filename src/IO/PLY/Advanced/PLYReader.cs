@@ -52,7 +52,7 @@ namespace _VL_IO_PLY_.IO.PLY.Advanced
 
         void IDisposable.Dispose()
         {
-            using var d = base.__GetServiceRegistry__().MakeCurrentIfNone();
+            using var subscription = base.__GetServiceRegistry__().MakeCurrentIfNone();
             Dispose();
         }
 

@@ -407,7 +407,7 @@ namespace _VL_IO_PLY_.IO.PLY.Internal
         public PLYData_R(global::_VL_IO_PLY_.IO.PLY.Internal.PLYData_R<T> other, object __state) : base(other, __state) { }
         void global::System.IDisposable.Dispose()
         {
-			using (var __s__ = __GetServiceRegistry__().MakeCurrentIfNone())
+			using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
 		    {
                 Dispose();
 			}
