@@ -46,8 +46,8 @@ namespace _VL_IO_PLY_.IO.PLY
         [CreateNewAttribute()]
         public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 Create(VL.Core.NodeContext Node_Context)
         {
-            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __result__ = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(Node_Context, VL.Core.VLObject.NewIdentity());
-            return __result__.__Create__(Node_Context);
+            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 instance = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(Node_Context, VL.Core.VLObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __Create__(VL.Core.NodeContext Node_Context)
@@ -63,8 +63,8 @@ namespace _VL_IO_PLY_.IO.PLY
         [CreateDefaultAttribute()]
         public static PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 CreateDefault()
         {
-            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __result__ = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
-            return __result__.__CreateDefault__();
+            PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 instance = new PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
+            return instance.__CreateDefault__();
         }
         
         public PLYReader_Mesh_G5CKqXTZVYhOhF53Xi1so7 __CreateDefault__()

@@ -23,8 +23,8 @@ using _VL_Collections_.Collections.Spread;
         [VL.Core.CompilerServices.CreateNewAttribute]
         public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An Create(VL.Core.NodeContext Node_Context)
         {
-            var result = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(Node_Context, VL.Core.VLObject.NewIdentity());
-            return result.__Create__(Node_Context);
+            var instance = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(Node_Context, VL.Core.VLObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __Create__(VL.Core.NodeContext Node_Context)
@@ -40,8 +40,8 @@ using _VL_Collections_.Collections.Spread;
         [VL.Core.CompilerServices.CreateDefaultAttribute]
         public static PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An CreateDefault()
         {
-            var result = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
-            return result.__CreateDefault__();
+            var instance = new PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An(VL.Core.NodeContext.Default, VL.Core.VLObject.NewIdentity());
+            return instance.__CreateDefault__();
         }
         
         public PLYReader_XYZ_RGB_Buffer_ARSE9Yw3aeYLNHr3TGz5An __CreateDefault__()
